@@ -1,0 +1,556 @@
+#region Using directives
+
+using System;
+using System.IO;
+using System.Drawing;
+using System.Text;
+using System.Data.SqlTypes;
+using System.Windows.Forms;
+using Dbasic;
+using Dbasic.Other;
+using Dbasic.Other.Collections;
+using Dbasic.EnhancedControls;
+using Dbasic.Grid;
+using Dbasic.Dialogs;
+using Dbasic.Debug;
+using Dbasic.DataBase;
+using Dbasic.DataProvider;
+using Dbasic.Runner;
+using Dbasic.Devices;
+
+#endregion
+
+namespace Dbasic {
+public partial class b4p : CEnhancedObject, IMain {
+
+private string __main_app_start()
+{
+string localString1 = "";
+string localString2 = "";
+string localString3 = "";
+string localString4 = "";
+string localString5 = "";
+string localString6 = "";
+double localDouble1 = 0d, localDouble2 = 0d;
+string localSt = "";
+ try {
+htControls.Remove("__main_reg");
+__main_reg = new Registry.Registry();
+htControls.Add("__main_reg", __main_reg);
+if (!htShemotAzamim.Contains(__main_reg)) htShemotAzamim.Add(__main_reg, "__main_reg"); 
+htControls.Remove("__main_input");
+__main_input = new ControlsExDevice.InputBox();
+htControls.Add("__main_input", __main_input);
+if (!htShemotAzamim.Contains(__main_input)) htShemotAzamim.Add(__main_input, "__main_input"); 
+// The registration check runs under this root. In the Windows branch the root is then switched, so
+// the order of these calls matters.
+__main_reg.RootKey(2147483649);
+__main_registration();
+Cursor.Current = (Boolean.Parse(("true").ToLower(cul)) ? Cursors.WaitCursor : Cursors.Default);
+htControls.Remove("__main_hard");
+__main_hard = new System.Hardware();
+htControls.Add("__main_hard", __main_hard);
+if (!htShemotAzamim.Contains(__main_hard)) htShemotAzamim.Add(__main_hard, "__main_hard"); 
+htControls.Remove("__main_scb");
+__main_scb = new ScrollBar.ScrollBar(GetControlStringOrRef("main", "frmMain"), 0, 240, 240, 12, Boolean.Parse(("false").ToLower(cul)));
+htControls.Add("__main_scb", __main_scb);
+if (!htShemotAzamim.Contains(__main_scb)) htShemotAzamim.Add(__main_scb, "__main_scb"); 
+__main_scb.LargeChange = 10;
+__main_scb.SmallChange = 5;
+__main_scb.Minimum = -240;
+__main_scb.Maximum = 240;
+if (cPPC == "true") {
+__main_hard.GCCollect();
+htControls.Remove("__main_ni");
+__main_ni = new NotifyIconNS.NotifyIcon();
+htControls.Add("__main_ni", __main_ni);
+if (!htShemotAzamim.Contains(__main_ni)) htShemotAzamim.Add(__main_ni, "__main_ni"); 
+__main_ni.Click += new System.EventHandler(MetapelEruim);
+__main_ni.Add();
+}
+ else {
+__main_mnusystem.Enabled = Boolean.Parse(("false").ToLower(cul));
+__main_mnusystem.Text = "";
+ //Registry : set the root to HKEY_LOCAL_MACHINE
+__main_reg.RootKey(2147483650);
+htControls.Remove("__main_flb");
+__main_flb = new FormLib.FormLib(((Form)(GetControlStringOrRef("main", "frmMain"))), this);
+htControls.Add("__main_flb", __main_flb);
+if (!htShemotAzamim.Contains(__main_flb)) htShemotAzamim.Add(__main_flb, "__main_flb"); 
+__main_changefont();
+}
+// The ini lines must be, in order, longitude, latitude, time zone, last city row and altitude. A
+// missing line is read as "@eof@".
+if (File.Exists(Path.Combine(b4pdir, "taiyo.ini")).ToString(cul).ToLower(cul) == ("true").ToLower(cul)) {
+htStreams.Add("_main_c1", new CStreamReader(Path.Combine(b4pdir, "taiyo.ini"), Encoding.UTF8));
+var__main_geo_lon = ((StreamReader)(htStreams["_main_c1"])).ReadLine();
+var__main_geo_lon = (var__main_geo_lon == null ? "@eof@" : var__main_geo_lon);
+__main_txtlong.Text = var__main_geo_lon;
+var__main_geo_lat = ((StreamReader)(htStreams["_main_c1"])).ReadLine();
+var__main_geo_lat = (var__main_geo_lat == null ? "@eof@" : var__main_geo_lat);
+__main_txtlat.Text = var__main_geo_lat;
+var__main_zt = ((StreamReader)(htStreams["_main_c1"])).ReadLine();
+var__main_zt = (var__main_zt == null ? "@eof@" : var__main_zt);
+__main_txtzt.Text = var__main_zt;
+var__main_lastcity = ((StreamReader)(htStreams["_main_c1"])).ReadLine();
+var__main_lastcity = (var__main_lastcity == null ? "@eof@" : var__main_lastcity);
+var__main_geo_alt = ((StreamReader)(htStreams["_main_c1"])).ReadLine();
+var__main_geo_alt = (var__main_geo_alt == null ? "@eof@" : var__main_geo_alt);
+__main_txtalt.Text = var__main_geo_alt;
+if (htStreams.Contains("_main_c1")) {
+((IStream)(htStreams["_main_c1"])).Close();
+htStreams.Remove("_main_c1");
+System.GC.Collect();
+}
+} else {
+// These defaults are used only when taiyo.ini is absent, and the settings form is opened at the
+// end of startup so the user can correct them.
+var__main_geo_lon = "0";
+var__main_geo_lat = "50";
+var__main_geo_alt = "50";
+var__main_zt = __main_gettimezone();
+__main_txtzt.Text = var__main_zt;
+var__main_lastcity = "0";
+}
+__main_frmmain.show();
+dateFormat = "ddd mmm dd, yyyy".ToLower(cul).Replace("m", "M");
+timeFormat = "HH:mm:ss".Replace("M", "m").Replace("S", "s").Replace("T", "t");
+__main_panriseset.Top = 270;
+// The compass timer is started and ticked once before the phase images are loaded. The form opened
+// just above therefore shows data immediately.
+__main_timercomp.Enabled = Boolean.Parse(("true").ToLower(cul));
+__main_timercomp_tick();
+htStreams.Add("_main_p1", new CStreamRandom(Path.Combine(b4pdir, "images\\phases.dat"), FileMode.OpenOrCreate, FileAccess.ReadWrite));
+htControls.Remove("__main_bin");
+__main_bin = new BinaryFile.BinaryFile(((Stream)(htStreams["_main_p1"])), Boolean.Parse(("true").ToLower(cul)));
+htControls.Add("__main_bin", __main_bin);
+if (!htShemotAzamim.Contains(__main_bin)) htShemotAzamim.Add(__main_bin, "__main_bin"); 
+// The loop reads exactly 30 images from phases.dat, in order, into ilphases. Their position is the
+// day index used by getmoondata.
+localSt = "0";
+localDouble2 = 29;
+localDouble1 = Double.Parse(localSt, cul);
+for (; localDouble1 <= localDouble2; localDouble1 = Double.Parse(localSt, cul)) {
+ __main_ilphases.Add(Other.GetBitmapFromString(__main_bin.RetrieveImage()));
+localSt = ((Double.Parse(localSt, cul)) + 1).ToString(cul);
+}
+if (htStreams.Contains("_main_p1")) {
+((IStream)(htStreams["_main_p1"])).Close();
+htStreams.Remove("_main_p1");
+System.GC.Collect();
+}
+__main_loadconstellations();
+// The settings form is opened last, after the images and constellations are loaded, because
+// closing it redraws the compass.
+if (File.Exists(Path.Combine(b4pdir, "taiyo.ini")).ToString(cul).ToLower(cul) == ("false").ToLower(cul)) {
+__main_mnusetting_click();
+}
+Cursor.Current = (Boolean.Parse(("false").ToLower(cul)) ? Cursors.WaitCursor : Cursors.Default);
+return "";
+} catch(Exception __ex__) {
+ShowError(__ex__, "__main_app_start");
+return "";
+}}
+
+private string __main_getmoondata()
+{
+string localString1 = "";
+string localString2 = "";
+ try {
+__main_moonlongitude();
+__main_frmmain.drawImage(__main_frmmain.graphics, Other.GetBitmapFromString("images\\moon.bmp"), 160, 25, 240, 105);
+// The age is truncated to a whole day to index the 30 phase bitmaps, 0 to 29, loaded in app_start.
+// An age of 30 days or more has no image.
+__main_frmmain.drawImage(__main_frmmain.graphics, Other.GetBitmapFromString(__main_ilphases[((int)(Math.Floor((var__main_mage == "" ? 0d : Double.Parse(var__main_mage, cul)))))]), 186, 49);
+__main_frmmain.drawString(__main_frmmain.graphics, (("N1".ToLower(cul)[0] != 'd' ? (var__main_mage == "" ? 0d : Double.Parse(var__main_mage, cul)).ToString(localString1 = ("N1".ToLower(cul)), cul) : (((int)((var__main_mage == "" ? 0d : Double.Parse(var__main_mage, cul)))).ToString(localString1 = ("N1".ToLower(cul)), cul)))) + "d", 7, 192, 37, 400, 400, System.Drawing.Color.FromArgb(-1));
+__main_frmmain.drawString(__main_frmmain.graphics, (("N1".ToLower(cul)[0] != 'd' ? (var__main_ph_moon == "" ? 0d : Double.Parse(var__main_ph_moon, cul)).ToString(localString2 = ("N1".ToLower(cul)), cul) : (((int)((var__main_ph_moon == "" ? 0d : Double.Parse(var__main_ph_moon, cul)))).ToString(localString2 = ("N1".ToLower(cul)), cul)))) + '°'.ToString(cul), 7, 190, 85, 400, 400, System.Drawing.Color.FromArgb(-1));
+// The age marker moves up 50 pixels over one 29.5-day cycle, from y = 90 at new moon to y = 40 at
+// the end of the cycle.
+__main_frmmain.line(__main_frmmain.graphics, 220, ((int)(((90) - ((var__main_mage == "" ? 0d : Double.Parse(var__main_mage, cul)) * 50 / 29.5)))), 230, ((int)(((90) - ((var__main_mage == "" ? 0d : Double.Parse(var__main_mage, cul)) * 50 / 29.5)))), System.Drawing.Color.FromArgb(-1), false, Boolean.Parse(("false").ToLower(cul)));
+// The height m_ho is turned into degrees with rad, and 90° maps to 28 pixels above y = 66, so the
+// zenith is at y = 38. Negative heights draw below 66.
+__main_frmmain.line(__main_frmmain.graphics, 168, ((int)(((66) - (((var__main_m_ho == "" ? 0d : Double.Parse(var__main_m_ho, cul)) * (var__main_rad == "" ? 0d : Double.Parse(var__main_rad, cul)) * 28 / 90))))), 175, ((int)(((66) - (((var__main_m_ho == "" ? 0d : Double.Parse(var__main_m_ho, cul)) * (var__main_rad == "" ? 0d : Double.Parse(var__main_rad, cul)) * 28 / 90))))), System.Drawing.Color.FromArgb(-256), false, Boolean.Parse(("false").ToLower(cul)));
+return "";
+} catch(Exception __ex__) {
+ShowError(__ex__, "__main_getmoondata");
+return "";
+}}
+
+private string __main_mnucharts_click()
+{
+ try {
+// Only one of the two timers runs at a time. The chart view stops the compass timer and drives the
+// sidereal timer instead, ticking it once so the form is filled before it is shown.
+__main_timercomp.Enabled = Boolean.Parse(("false").ToLower(cul));
+__main_timersid.Enabled = Boolean.Parse(("true").ToLower(cul));
+__main_timersid_tick();
+__main_frmsunearth.show();
+return "";
+} catch(Exception __ex__) {
+ShowError(__ex__, "__main_mnucharts_click");
+return "";
+}}
+
+private string __main_gettwilightangle(string var__main_hw)
+{
+string localString1 = "";
+string localString2 = "";
+int _localError1 = 0;
+string localString3 = "";
+bool resumeNext = false;
+ try {
+if (err__main_gettwilightangle > 0) {
+localString2 = localVars[1];
+localString1 = localVars[0];
+if (err__main_gettwilightangle == 1) {
+err__main_gettwilightangle = 0;
+resumeNext = true;
+}
+}
+if (!resumeNext) {
+_localError1 = 1;
+// This is the hour angle of sunrise on the geometric horizon, acos(-tan(gb)·tan(dez)), in radians.
+localString2 = (Math.Acos(((0) - (Math.Tan((var__main_gb == "" ? 0d : Double.Parse(var__main_gb, cul))))) * Math.Tan((var__main_dez == "" ? 0d : Double.Parse(var__main_dez, cul))))).ToString(cul);
+// This is the hour angle at which the Sun's zenith distance reaches hw degrees. The inputs 96, 102
+// and 108 mean 6, 12 and 18 degrees below the horizon.
+localString1 = (Math.Acos((Math.Cos((var__main_hw == "" ? 0d : Double.Parse(var__main_hw, cul)) / (var__main_rad == "" ? 0d : Double.Parse(var__main_rad, cul))) - Math.Sin((var__main_gb == "" ? 0d : Double.Parse(var__main_gb, cul))) * Math.Sin((var__main_dez == "" ? 0d : Double.Parse(var__main_dez, cul)))) / (Math.Cos((var__main_gb == "" ? 0d : Double.Parse(var__main_gb, cul))) * Math.Cos((var__main_dez == "" ? 0d : Double.Parse(var__main_dez, cul)))))).ToString(cul);
+// The gap between the two hour angles is scaled by the sidereal-to-solar rate factor, turned into
+// degrees with rad and then into hours by dividing by 15 degrees per hour. For example, a gap of
+// 0.1309 rad × 0.99727 × 57.2958 / 15 gives about 0.4987 h.
+localString3 = ((((localString1 == "" ? 0d : Double.Parse(localString1, cul)) * 0.9972695663 - (localString2 == "" ? 0d : Double.Parse(localString2, cul))) * (var__main_rad == "" ? 0d : Double.Parse(var__main_rad, cul)) / 15)).ToString(cul);
+_localError1 = 0;
+} else {
+// The value "0" means the twilight time could not be computed.
+localString3 = ("0");
+}
+} catch (Exception __ex__) {
+// On an exception the locals are stored in localVars and the method calls itself with the error
+// flag set. The second pass skips the calculation and returns "0", which callers read as "no such
+// twilight".
+if (_localError1 > 0) {
+lastError = __ex__;
+err__main_gettwilightangle = _localError1;
+localVars = new string[] { localString1, localString2 };
+return __main_gettwilightangle(var__main_hw);
+}
+ ShowError(__ex__, "__main_gettwilightangle");
+localString3 = "";
+}
+return localString3;
+}
+
+private string __main_mnutwilight_click()
+{
+ try {
+__main_imgbutttwi_click();
+return "";
+} catch(Exception __ex__) {
+ShowError(__ex__, "__main_mnutwilight_click");
+return "";
+}}
+
+private string __main_gps2degrees(string var__main_x)
+{
+string localString1 = "";
+string localString2 = "";
+string localString3 = "";
+string localString4 = "";
+string localString5 = "";
+string localString6 = "";
+string localString7 = "";
+string localString8 = "";
+ try {
+// The degree part is worked out on the absolute value and the sign is put back afterwards. For
+// example, 12.5125 gives 12, then 30.75 minutes, 45 seconds and 0 hundredths, which prints as
+// 12°30'45.00".
+localString2 = (Math.Floor((Math.Abs((var__main_x == "" ? 0d : Double.Parse(var__main_x, cul)))))).ToString(cul);
+localString7 = ((Math.Abs((var__main_x == "" ? 0d : Double.Parse(var__main_x, cul))) - (localString2 == "" ? 0d : Double.Parse(localString2, cul))) * 60).ToString(cul);
+localString3 = (((localString7 == "" ? 0d : Double.Parse(localString7, cul)) - Math.Floor((localString7 == "" ? 0d : Double.Parse(localString7, cul)))) * 60).ToString(cul);
+localString4 = (((localString3 == "" ? 0d : Double.Parse(localString3, cul)) - Math.Floor((localString3 == "" ? 0d : Double.Parse(localString3, cul)))) * 100).ToString(cul);
+if ((var__main_x == "" ? 0d : Double.Parse(var__main_x, cul)) < 0) {
+localString2 = ((((0) - (localString2 == "" ? 0d : Double.Parse(localString2, cul))))).ToString(cul);
+}
+// The format string "D2" lower-cases to "d2", so each part is cast to int and padded to two
+// digits, and the fractions are truncated rather than rounded.
+return (((("D2".ToLower(cul)[0] != 'd' ? (localString2 == "" ? 0d : Double.Parse(localString2, cul)).ToString(localString1 = ("D2".ToLower(cul)), cul) : (((int)((localString2 == "" ? 0d : Double.Parse(localString2, cul)))).ToString(localString1 = ("D2".ToLower(cul)), cul)))) + '°'.ToString(cul)) + (("D2".ToLower(cul)[0] != 'd' ? (localString7 == "" ? 0d : Double.Parse(localString7, cul)).ToString(localString8 = ("D2".ToLower(cul)), cul) : (((int)((localString7 == "" ? 0d : Double.Parse(localString7, cul)))).ToString(localString8 = ("D2".ToLower(cul)), cul)))) + "'" + (("D2".ToLower(cul)[0] != 'd' ? (localString3 == "" ? 0d : Double.Parse(localString3, cul)).ToString(localString6 = ("D2".ToLower(cul)), cul) : (((int)((localString3 == "" ? 0d : Double.Parse(localString3, cul)))).ToString(localString6 = ("D2".ToLower(cul)), cul)))) + "." + (("D2".ToLower(cul)[0] != 'd' ? (localString4 == "" ? 0d : Double.Parse(localString4, cul)).ToString(localString5 = ("D2".ToLower(cul)), cul) : (((int)((localString4 == "" ? 0d : Double.Parse(localString4, cul)))).ToString(localString5 = ("D2".ToLower(cul)), cul)))) + '"'.ToString(cul));
+} catch(Exception __ex__) {
+ShowError(__ex__, "__main_gps2degrees");
+return "";
+}}
+
+private string __main_mnuminimize_click()
+{
+ try {
+__main_hard.ShowTodayScreen();
+return "";
+} catch(Exception __ex__) {
+ShowError(__ex__, "__main_mnuminimize_click");
+return "";
+}}
+
+private string __main_registerpath()
+{
+ try {
+__main_reg.RootKey(2147483649);
+// The path is written under the root chosen just above, whatever root was active before.
+__main_reg.CreateSubKey("", var__main_regkey);
+__main_reg.SetStringValue(var__main_regkey, "Path", b4pdir + "\\taiyo.exe");
+return "";
+} catch(Exception __ex__) {
+ShowError(__ex__, "__main_registerpath");
+return "";
+}}
+
+private string __main_imgbutttwi_click()
+{
+string localString1 = "";
+string localString2 = "";
+string localString3 = "";
+string localString4 = "";
+int _localError1 = 0;
+bool resumeNext = false;
+ try {
+// This is the resume path after an exception. The partial label texts are restored from localVars,
+// the whole calculation block is skipped, and the labels are shown with whatever was built before
+// the failure.
+if (err__main_imgbutttwi_click > 0) {
+localString4 = localVars[3];
+localString3 = localVars[2];
+localString2 = localVars[1];
+localString1 = localVars[0];
+if (err__main_imgbutttwi_click == 1) {
+err__main_imgbutttwi_click = 0;
+resumeNext = true;
+}
+}
+if (!resumeNext) {
+__main_pantwilight.Left = 0;
+__main_pantwilight.Top = 20;
+// If -tan(lat)·tan(dec) is below -1 the Sun never sets, and if it is above 1 it never rises. Acos
+// is called only when the value lies between -1 and 1.
+if (((0) - Math.Tan((var__main_gb == "" ? 0d : Double.Parse(var__main_gb, cul)))) * Math.Tan((var__main_dez == "" ? 0d : Double.Parse(var__main_dez, cul))) < -1) {
+localString1 += ("Day hours: 24\r\n");
+localString2 += ("Night hours: 0\r\n");
+} else if (((((0) - Math.Tan((var__main_gb == "" ? 0d : Double.Parse(var__main_gb, cul)))) * Math.Tan((var__main_dez == "" ? 0d : Double.Parse(var__main_dez, cul))))) > 1) {
+localString1 += ("Day hours: 0\r\n");
+localString2 += ("Night hours: 24\r\n");
+} else {
+// The day length is twice the sunrise hour angle in degrees divided by 15. For example, an angle
+// of 90° gives 12 h.
+localString3 = ((2 * Math.Acos(((0) - Math.Tan((var__main_gb == "" ? 0d : Double.Parse(var__main_gb, cul)))) * Math.Tan((var__main_dez == "" ? 0d : Double.Parse(var__main_dez, cul)))) * (var__main_rad == "" ? 0d : Double.Parse(var__main_rad, cul))) / 15).ToString(cul);
+localString1 += ("Day hours: " + __main_hours2hhmmlong(localString3) + "\r\n");
+localString2 += ("Night hours: " + __main_hours2hhmmlong(((((24) - (localString3 == "" ? 0d : Double.Parse(localString3, cul)))).ToString(cul))) + "\r\n");
+}
+// A set value of "0" is taken to mean no rise or set today, so the twilight rows are skipped and
+// the panel is shown at once.
+if (!(LCompareEqual(var__main_set, "0"))) {
+localString1 += ("Rise: " + __main_hours2hhmm(var__main_rise) + "\r\n\r\n");
+localString2 += ("Set: " + __main_hours2hhmm(var__main_set) + "\r\n\r\n");
+} else {
+localString1 += ("no rise");
+localString2 += ("no set");
+__main_imgbuttduration.Text = "no twilight";
+__main_pantwilight.Visible = Boolean.Parse(("true").ToLower(cul));
+__main_labrise.Text = localString1;
+__main_labset.Text = localString2;
+return "";
+}
+// The error flag is raised only for the twilight section, so a failure here resumes through the
+// path above instead of showing an error.
+_localError1 = 1;
+localString1 += ("Twilight Begin\r\n");
+localString2 += ("Twilight End\r\n");
+// Twilight begins this many hours before rise and ends the same amount after set, on the
+// assumption that the morning and evening are symmetric.
+localString4 = __main_gettwilightangle("96");
+if (!(LCompareEqual(localString4, "0"))) {
+localString1 += ("Civil: " + __main_hours2hhmm((((var__main_rise == "" ? 0d : Double.Parse(var__main_rise, cul)) - (localString4 == "" ? 0d : Double.Parse(localString4, cul)))).ToString(cul)) + "\r\n");
+localString2 += ("Civil: " + __main_hours2hhmm((((var__main_set == "" ? 0d : Double.Parse(var__main_set, cul)) + (localString4 == "" ? 0d : Double.Parse(localString4, cul)))).ToString(cul)) + "\r\n");
+} else {
+localString1 += ("Civil: -\r\n");
+localString2 += ("Civil: -\r\n");
+}
+localString4 = __main_gettwilightangle("102");
+if (!(LCompareEqual(localString4, "0"))) {
+localString1 += ("Nautical: " + __main_hours2hhmm((((var__main_rise == "" ? 0d : Double.Parse(var__main_rise, cul)) - (localString4 == "" ? 0d : Double.Parse(localString4, cul)))).ToString(cul)) + "\r\n");
+localString2 += ("Nautical: " + __main_hours2hhmm((((var__main_set == "" ? 0d : Double.Parse(var__main_set, cul)) + (localString4 == "" ? 0d : Double.Parse(localString4, cul)))).ToString(cul)) + "\r\n");
+} else {
+localString1 += ("Nautical: -\r\n");
+localString2 += ("Nautical: -\r\n");
+}
+localString4 = __main_gettwilightangle("108");
+if (!(LCompareEqual(localString4, "0"))) {
+localString1 += ("Astronomical: " + __main_hours2hhmm((((var__main_rise == "" ? 0d : Double.Parse(var__main_rise, cul)) - (localString4 == "" ? 0d : Double.Parse(localString4, cul)))).ToString(cul)) + "\r\n");
+localString2 += ("Astronomical: " + __main_hours2hhmm((((var__main_set == "" ? 0d : Double.Parse(var__main_set, cul)) + (localString4 == "" ? 0d : Double.Parse(localString4, cul)))).ToString(cul)) + "\r\n");
+} else {
+localString1 += ("Astronomical: -\r\n");
+localString2 += ("Astronomical: -\r\n");
+}
+// At this point localString4 holds the last computed value, which is the astronomical twilight.
+// The duration label therefore shows that value, and "0" when astronomical twilight is absent.
+__main_imgbuttduration.Text = "Twilight duration: " + __main_hours2hhmmlong(localString4);
+}
+__main_labrise.Text = localString1;
+__main_labset.Text = localString2;
+__main_pantwilight.Visible = Boolean.Parse(("true").ToLower(cul));
+_localError1 = 0;
+return "";
+} catch (Exception __ex__) {
+if (_localError1 > 0) {
+lastError = __ex__;
+err__main_imgbutttwi_click = _localError1;
+localVars = new string[] { localString1, localString2, localString3, localString4 };
+return __main_imgbutttwi_click();
+}
+ ShowError(__ex__, "__main_imgbutttwi_click");
+return "";
+}
+}
+
+private string __main_imgbuttmainhead_click()
+{
+ try {
+__main_mnucharts_click();
+return "";
+} catch(Exception __ex__) {
+ShowError(__ex__, "__main_imgbuttmainhead_click");
+return "";
+}}
+
+private string __main_getconstellation(string var__main_x)
+{
+ try {
+// The ecliptic longitude is in degrees and is split into 13 ranges, returned as the strings "0" to
+// "12". Range 0 wraps around the 0/360 point, covering values below 27.76 or above 351.72. Each
+// limit belongs to the next range, and exactly 351.72 falls into range 0.
+if ((var__main_x == "" ? 0d : Double.Parse(var__main_x, cul)) < 27.76 || (var__main_x == "" ? 0d : Double.Parse(var__main_x, cul)) > 351.72) {
+return ("0");
+} else if ((var__main_x == "" ? 0d : Double.Parse(var__main_x, cul)) < 53.6) {
+return ("1");
+} else if ((var__main_x == "" ? 0d : Double.Parse(var__main_x, cul)) < 90.4) {
+return ("2");
+} else if ((var__main_x == "" ? 0d : Double.Parse(var__main_x, cul)) < 118.25) {
+return ("3");
+} else if ((var__main_x == "" ? 0d : Double.Parse(var__main_x, cul)) < 138.26) {
+return ("4");
+} else if ((var__main_x == "" ? 0d : Double.Parse(var__main_x, cul)) < 174.05) {
+return ("5");
+} else if ((var__main_x == "" ? 0d : Double.Parse(var__main_x, cul)) < 218) {
+return ("6");
+} else if ((var__main_x == "" ? 0d : Double.Parse(var__main_x, cul)) < 241.55) {
+return ("7");
+} else if ((var__main_x == "" ? 0d : Double.Parse(var__main_x, cul)) < 247.85) {
+return ("8");
+} else if ((var__main_x == "" ? 0d : Double.Parse(var__main_x, cul)) < 266.43) {
+return ("9");
+} else if ((var__main_x == "" ? 0d : Double.Parse(var__main_x, cul)) < 299.9) {
+return ("10");
+} else if ((var__main_x == "" ? 0d : Double.Parse(var__main_x, cul)) < 327.7) {
+return ("11");
+} else if ((var__main_x == "" ? 0d : Double.Parse(var__main_x, cul)) < 351.72) {
+return ("12");
+} else {
+return "";
+}
+} catch(Exception __ex__) {
+ShowError(__ex__, "__main_getconstellation");
+return "";
+}}
+
+private string __main_mnusunspots_click()
+{
+string localString1 = "";
+ try {
+__main_imgbuttimage.Text = "Sunspot Prediction";
+__main_frmimages.line(__main_frmimages.graphics, 0, 0, 240, 270, System.Drawing.Color.FromArgb(-16777216), Boolean.Parse(("true").ToLower(cul)), Boolean.Parse(("true").ToLower(cul)));
+__main_frmimages.drawImage(__main_frmimages.graphics, Other.GetBitmapFromString("images\\sunspots.gif"), -3, 20, 237, 220);
+// The chart's x position is 20 pixels plus 10.5 pixels per year since 1995, using the fractional
+// year year + dayOfYear/365. One year past 1995 gives 30.5. The image is 237 pixels wide, so the
+// marker moves off the chart once it passes the image's right edge.
+localString1 = ((20 + ((((new DateTime(((long)(DateTime.Now.Ticks))).Year + new DateTime(((long)(DateTime.Now.Ticks))).DayOfYear / 365d)) - 1995) * 10.5))).ToString(cul);
+__main_frmimages.line(__main_frmimages.graphics, ((int)((localString1 == "" ? 0d : Double.Parse(localString1, cul)))), 187, ((int)((localString1 == "" ? 0d : Double.Parse(localString1, cul)))), 60, System.Drawing.Color.FromArgb(-256), false, false);
+// The label sits 18 pixels to the left of the marker, and the fractional year is rounded to two
+// decimals.
+__main_frmimages.drawString(__main_frmimages.graphics, Math.Round(((new DateTime(((long)(DateTime.Now.Ticks))).Year + new DateTime(((long)(DateTime.Now.Ticks))).DayOfYear / 365d)), 2).ToString(cul), 8, ((int)(((localString1 == "" ? 0d : Double.Parse(localString1, cul)) - 18))), 48, 400, 400, System.Drawing.Color.FromArgb(-256));
+__main_frmimages.show();
+return "";
+} catch(Exception __ex__) {
+ShowError(__ex__, "__main_mnusunspots_click");
+return "";
+}}
+
+private string __main_frmsetting_close()
+{
+ try {
+// The typed text is kept as is, so the other routines parse whatever the user entered. A
+// non-numeric field makes the parses below throw, and the stored position is then left half
+// updated.
+var__main_geo_lon = (__main_txtlong.Text).ToString(cul);
+var__main_geo_lat = (__main_txtlat.Text).ToString(cul);
+var__main_geo_alt = (__main_txtalt.Text).ToString(cul);
+var__main_zt = (__main_txtzt.Text).ToString(cul);
+var__main_lastcity = __main_tblcity.CurrentCell.RowNumber.ToString(cul);
+// The longitude and latitude are divided by rad, the same factor other routines multiply by to
+// turn radians into degrees, so gl and gb are ready for Math.Sin, Math.Cos and Math.Tan. For
+// example, 50 / 57.2958 gives about 0.8727.
+var__main_gl = ((var__main_geo_lon == "" ? 0d : Double.Parse(var__main_geo_lon, cul)) / (var__main_rad == "" ? 0d : Double.Parse(var__main_rad, cul))).ToString(cul);
+var__main_gb = ((var__main_geo_lat == "" ? 0d : Double.Parse(var__main_geo_lat, cul)) / (var__main_rad == "" ? 0d : Double.Parse(var__main_rad, cul))).ToString(cul);
+// The compass is redrawn only after gb has been refreshed, because the drawing depends on the new
+// latitude.
+__main_drawcompass();
+return "";
+} catch(Exception __ex__) {
+ShowError(__ex__, "__main_frmsetting_close");
+return "";
+}}
+
+private string __main_mnumoon_click()
+{
+ try {
+// The moon flag is kept as the string "true" or "false" and is flipped here. The constellation
+// button is visible only while the flag is false.
+var__main_moon = (!(var__main_moon.ToLower(cul) == ("true").ToLower(cul))).ToString(cul).ToLower(cul);
+__main_mnumoon.Checked = Boolean.Parse((var__main_moon).ToLower(cul));
+__main_imgbuttconst.Visible = Boolean.Parse((!(var__main_moon.ToLower(cul) == ("true").ToLower(cul))).ToString(cul).ToLower(cul).ToLower(cul));
+return "";
+} catch(Exception __ex__) {
+ShowError(__ex__, "__main_mnumoon_click");
+return "";
+}}
+
+private string __main_timerzod_tick()
+{
+ try {
+// The day is floored to a whole value, stepped by movdir, and the time zone plus sv (as hours over
+// 24) is subtracted. This places the result at local midnight of the new day.
+var__main_jd = ((Math.Floor((var__main_jd == "" ? 0d : Double.Parse(var__main_jd, cul))) + (var__main_movdir == "" ? 0d : Double.Parse(var__main_movdir, cul)) - ((var__main_zt == "" ? 0d : Double.Parse(var__main_zt, cul)) + (var__main_sv == "" ? 0d : Double.Parse(var__main_sv, cul))) / 24)).ToString(cul);
+__main_sunposition();
+__main_zodiacsuncentered();
+return "";
+} catch(Exception __ex__) {
+ShowError(__ex__, "__main_timerzod_tick");
+return "";
+}}
+
+private string __main_mnuexit_click()
+{
+ try {
+__main_frmmain.close();
+return "";
+} catch(Exception __ex__) {
+ShowError(__ex__, "__main_mnuexit_click");
+return "";
+}}
+
+private string __main_buttzodpause_click()
+{
+ try {
+__main_timerzod.Enabled = Boolean.Parse(("false").ToLower(cul));
+return "";
+} catch(Exception __ex__) {
+ShowError(__ex__, "__main_buttzodpause_click");
+return "";
+}}
+
+}
+}
