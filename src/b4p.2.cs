@@ -6,10 +6,6 @@ namespace Dbasic
 {
 public partial class b4p
 {
-private static double ParseNumber (string value)
-{
-return value == "" ? 0d : Double.Parse( value, cul );
-}
 private string __main_juliandate (string var__main_x)
 {
 try

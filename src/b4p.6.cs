@@ -9,15 +9,6 @@ namespace Dbasic
 
     public partial class b4p
     {
-        /// <summary>
-        /// An empty string counts as 0. Any other unparsable text throws FormatException, which
-        /// every caller catches, reports through ShowError and turns into an empty result.
-        /// </summary>
-        private static double ParseNumber(string value)
-        {
-            return value == "" ? 0.0 : double.Parse(value, cul);
-        }
-
         private string __main_ecliptic2equatormoon(string var__main_elg, string var__main_ebg)
         {
             string str = "";

@@ -24,6 +24,13 @@ namespace Dbasic {
 		public System.Threading.Thread tdRunning;
 		public System.Exception lastError;
 		private string[] var__main_args;
+		// All number text is written and read with this culture, so '.' is the decimal point.
+		public static readonly System.Globalization.CultureInfo cul = System.Globalization.CultureInfo.InvariantCulture;
+		// initialize wraps each sub in one of these, by its number of string arguments.
+		public delegate string del0();
+		public delegate string del1(string a);
+		public delegate string del2(string a, string b);
+		public delegate string del3(string a, string b, string c);
 
 		/// <summary>
 		/// The constructor does all the work: it builds the runtime, runs startup, and blocks in
@@ -173,14 +180,14 @@ namespace Dbasic {
 				this.dateFormat = "MM/dd/yyyy";
 				this.timeFormat = "HH:mm";
 				this.tdRunning = System.Threading.Thread.CurrentThread;
-				// CodeBase is a URI. After GetDirectoryName it begins with "file:\", and that
-				// 6-character prefix is stripped below.
+				// CodeBase is a URI. After GetDirectoryName it begins with "file:\" on Windows and
+				// "file:/" on Mono; the "file:" prefix and any backslash after it are stripped below.
 				this.b4pdir = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase);
 				// The default is "true". It becomes "false" only when the prefix was present and
 				// the platform is not WinCE.
 				this.cPPC = "true";
-				if (this.b4pdir.StartsWith(@"file:\")) {
-					this.b4pdir = this.b4pdir.Remove(0, 6);
+				if (this.b4pdir.StartsWith(@"file:\") || this.b4pdir.StartsWith("file:/")) {
+					this.b4pdir = this.b4pdir.Remove(0, 5).TrimStart('\\');
 					if (System.Environment.OSVersion.Platform != System.PlatformID.WinCE) {
 						this.cPPC = "false";
 					}
