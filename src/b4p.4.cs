@@ -159,17 +159,17 @@ return functionReturnValue;
 			}
 			if ((Convert.ToDouble(var__main_hi == "" ? 0 : double.Parse(var__main_hi, cul)) < 6)) {
 				// Between 0 and 6 degrees, the label depends on the local clock: before noon
-				// counts as dawn, after noon as dusk.
+				// counts as dawn, from noon on as dusk.
 				if ((new DateTime(DateTime.Now.Ticks).Hour < 12)) {
 					return "[dawn]";
 				}
 			}
 			if ((Convert.ToDouble(var__main_hi == "" ? 0 : double.Parse(var__main_hi, cul)) < 6)) {
-				if ((new DateTime(DateTime.Now.Ticks).Hour > 12)) {
+				if ((new DateTime(DateTime.Now.Ticks).Hour >= 12)) {
 					return "[dusk]";
 				}
 			}
-			if ((Convert.ToDouble(var__main_hi == "" ? 0 : double.Parse(var__main_hi, cul)) > 6)) {
+			if ((Convert.ToDouble(var__main_hi == "" ? 0 : double.Parse(var__main_hi, cul)) >= 6)) {
 				return "[daytime]";
 			}
 			return "";

@@ -283,10 +283,10 @@ namespace Dbasic
         {
             try
             {
-                // Steps var__main_movdir whole days from the integer part of the Julian date, then
-                // subtracts (zt + sv) / 24. The header below adds the same offset back before
-                // formatting the date.
-                this.var__main_jd = (Math.Floor(ParseNumber(this.var__main_jd)) + ParseNumber(this.var__main_movdir) - ((ParseNumber(this.var__main_zt) + ParseNumber(this.var__main_sv)) / 24.0)).ToString(cul);
+                // Steps var__main_movdir whole days from the integer part of the local Julian date
+                // (jd plus (zt + sv) / 24), then subtracts (zt + sv) / 24 again. The header below
+                // adds the same offset back before formatting the date.
+                this.var__main_jd = (Math.Floor(ParseNumber(this.var__main_jd) + ((ParseNumber(this.var__main_zt) + ParseNumber(this.var__main_sv)) / 24.0)) + ParseNumber(this.var__main_movdir) - ((ParseNumber(this.var__main_zt) + ParseNumber(this.var__main_sv)) / 24.0)).ToString(cul);
                 this.__main_sunposition();
                 this.__main_draweclipticchart();
                 this.__main_imgbutteclhead.Text = this.__main_jddatetime((ParseNumber(this.var__main_jd) + ((ParseNumber(this.var__main_zt) + ParseNumber(this.var__main_sv)) / 24.0)).ToString(cul), "0") + " Noon";

@@ -414,7 +414,7 @@ private string __main_getconstellation(string var__main_x)
 // The ecliptic longitude is in degrees and is split into 13 ranges, returned as the strings "0" to
 // "12". Range 0 wraps around the 0/360 point, covering values below 27.76 or above 351.72. Each
 // limit belongs to the next range, and exactly 351.72 falls into range 0.
-if ((var__main_x == "" ? 0d : Double.Parse(var__main_x, cul)) < 27.76 || (var__main_x == "" ? 0d : Double.Parse(var__main_x, cul)) > 351.72) {
+if ((var__main_x == "" ? 0d : Double.Parse(var__main_x, cul)) < 27.76 || (var__main_x == "" ? 0d : Double.Parse(var__main_x, cul)) >= 351.72) {
 return ("0");
 } else if ((var__main_x == "" ? 0d : Double.Parse(var__main_x, cul)) < 53.6) {
 return ("1");
@@ -512,9 +512,10 @@ return "";
 private string __main_timerzod_tick()
 {
  try {
-// The day is floored to a whole value, stepped by movdir, and the time zone plus sv (as hours over
-// 24) is subtracted. This places the result at local midnight of the new day.
-var__main_jd = ((Math.Floor((var__main_jd == "" ? 0d : Double.Parse(var__main_jd, cul))) + (var__main_movdir == "" ? 0d : Double.Parse(var__main_movdir, cul)) - ((var__main_zt == "" ? 0d : Double.Parse(var__main_zt, cul)) + (var__main_sv == "" ? 0d : Double.Parse(var__main_sv, cul))) / 24)).ToString(cul);
+// The local day (jd plus the time zone and sv as hours over 24) is floored to a whole value, stepped
+// by movdir, and the time zone plus sv is subtracted again. This places the result at local noon of
+// the new day.
+var__main_jd = ((Math.Floor((var__main_jd == "" ? 0d : Double.Parse(var__main_jd, cul)) + ((var__main_zt == "" ? 0d : Double.Parse(var__main_zt, cul)) + (var__main_sv == "" ? 0d : Double.Parse(var__main_sv, cul))) / 24) + (var__main_movdir == "" ? 0d : Double.Parse(var__main_movdir, cul)) - ((var__main_zt == "" ? 0d : Double.Parse(var__main_zt, cul)) + (var__main_sv == "" ? 0d : Double.Parse(var__main_sv, cul))) / 24)).ToString(cul);
 __main_sunposition();
 __main_zodiacsuncentered();
 return "";

@@ -163,13 +163,21 @@ namespace Taiyo.Tests {
 					DateTime end = DateTime.Now.AddSeconds(30);
 					while (text == null && DateTime.Now < end && program.Running) {
 						Thread.Sleep(100);
-						program.Main.mainForm.Invoke((Action)(() => {
-							foreach (Form form in Application.OpenForms) {
-								if (text == null && form.Visible && !(form is CEnhancedForm)) {
-									text = handle(form);
+						try {
+							program.Main.mainForm.Invoke((Action)(() => {
+								Form[] forms = new Form[Application.OpenForms.Count];
+								((System.Collections.ICollection)Application.OpenForms).CopyTo(forms, 0);
+								foreach (Form form in forms) {
+									if (text == null && form.Visible && !(form is CEnhancedForm)) {
+										text = handle(form);
+									}
 								}
-							}
-						}));
+							}));
+						}
+						catch (ObjectDisposedException) {
+						}
+						catch (InvalidOperationException) {
+						}
 					}
 					done.Set();
 				}) { IsBackground = true }.Start();
@@ -185,13 +193,13 @@ namespace Taiyo.Tests {
 
 		/// <summary>Ends the program without its question, as an error's No does.</summary>
 		public void Dispose() {
-			if (thread.IsAlive) {
+			if (thread.IsAlive && !Main.quitFlag) {
 				Ui(() => {
 					Main.quitFlag = true;
 					Main.mainForm.Close();
 				});
-				thread.Join(20000);
 			}
+			thread.Join(20000);
 		}
 	}
 }
