@@ -13,7 +13,7 @@ using System.Runtime.CompilerServices;
     
     /// <summary>
     /// Returns Easter Sunday for year y as "March n" or "April n", or "" if d comes out as neither
-    /// 3 nor 4. Worked for 2024: e=20, g=10, a=0, i=213 then 3, m=2520 then 0, b=3, d=3, c=31,
+    /// 3 nor 4. Worked for 2024: e=20, g=10, a=0, i=214 then 4, m=2521 then 1, b=3, d=3, c=31,
     /// giving "March 31".
     /// </summary>
     private string __main_dateofeaster(string var__main_y) {
@@ -32,7 +32,7 @@ using System.Runtime.CompilerServices;
 			// and parsed back to double.
 			var__main_g = (Convert.ToDouble(var__main_y == "" ? 0 : double.Parse(var__main_y, cul)) - 19 * Math.Floor(Convert.ToDouble((Convert.ToDouble(var__main_y == "" ? 0 : double.Parse(var__main_y, cul)) / 19), cul))).ToString(cul);
 			var__main_a = Math.Floor(Convert.ToDouble((Convert.ToDouble(var__main_e == "" ? 0 : double.Parse(var__main_e, cul)) - 17) / 25, cul)).ToString(cul);
-			var__main_i = Math.Floor(((Convert.ToDouble(var__main_e == "" ? 0 : double.Parse(var__main_e, cul)) - Math.Floor(Convert.ToDouble(Convert.ToDouble(var__main_e == "" ? 0 : double.Parse(var__main_e, cul)) / 4, cul)) - (Convert.ToDouble(var__main_e == "" ? 0 : double.Parse(var__main_e, cul)) - Convert.ToDouble(var__main_a == "" ? 0 : double.Parse(var__main_a, cul))) / 3 + 19 * Convert.ToDouble(var__main_g == "" ? 0 : double.Parse(var__main_g, cul)) + 15))).ToString(cul);
+			var__main_i = Math.Floor(((Convert.ToDouble(var__main_e == "" ? 0 : double.Parse(var__main_e, cul)) - Math.Floor(Convert.ToDouble(Convert.ToDouble(var__main_e == "" ? 0 : double.Parse(var__main_e, cul)) / 4, cul)) - Math.Floor((Convert.ToDouble(var__main_e == "" ? 0 : double.Parse(var__main_e, cul)) - Convert.ToDouble(var__main_a == "" ? 0 : double.Parse(var__main_a, cul))) / 3) + 19 * Convert.ToDouble(var__main_g == "" ? 0 : double.Parse(var__main_g, cul)) + 15))).ToString(cul);
 			// Reduces i modulo 30 before the correction on the next line, which only looks at
 			// whether i is 28 or 29.
 			var__main_i = (Convert.ToDouble(var__main_i == "" ? 0 : double.Parse(var__main_i, cul)) - 30 * Math.Floor(Convert.ToDouble((Convert.ToDouble(var__main_i == "" ? 0 : double.Parse(var__main_i, cul)) / 30), cul))).ToString(cul);

@@ -209,6 +209,8 @@ localString1 = (Math.Acos((Math.Cos((var__main_hw == "" ? 0d : Double.Parse(var_
 // degrees with rad and then into hours by dividing by 15 degrees per hour. For example, a gap of
 // 0.1309 rad × 0.99727 × 57.2958 / 15 gives about 0.4987 h.
 localString3 = ((((localString1 == "" ? 0d : Double.Parse(localString1, cul)) * 0.9972695663 - (localString2 == "" ? 0d : Double.Parse(localString2, cul))) * (var__main_rad == "" ? 0d : Double.Parse(var__main_rad, cul)) / 15)).ToString(cul);
+// Where the Sun never reaches hw, Acos gives NaN rather than throwing: that takes the error path too.
+if (Double.IsNaN(Double.Parse(localString3, cul))) throw new ArithmeticException("no such twilight");
 _localError1 = 0;
 } else {
 // The value "0" means the twilight time could not be computed.
