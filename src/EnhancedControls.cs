@@ -152,13 +152,11 @@ namespace Dbasic.EnhancedControls {
 			if (closeSub != null) {
 				closeSub();
 			}
-			if (cancelClose || this != main.mainForm) {
-				cancelClose = false;
-				e.Cancel = true;
-			}
-			if (this != main.mainForm && e.Cancel) {
+			if (this != main.mainForm && !cancelClose) {
 				Hide();
 			}
+			e.Cancel = cancelClose || this != main.mainForm;
+			cancelClose = false;
 		}
 
 		/// <summary>

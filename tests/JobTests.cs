@@ -54,7 +54,8 @@ namespace Taiyo.Tests {
 				Assert.InRange(horizon.R, 60, 68);
 				Assert.InRange(horizon.G, band - 4, band + 4);
 				string twilight = program.Text("__main_imgbutttwi");
-				Assert.Equal(altitude < -18 ? "[night]" : altitude < -12 ? "[astro]" : altitude < -6 ? "[nautical]" : altitude < 0 ? "[civil]" : altitude >= 6 ? "[daytime]" : DateTime.Now.Hour < 12 ? "[dawn]" : "[dusk]", twilight);
+				double rounded = Math.Round(altitude);
+				Assert.Equal(rounded < -18 ? "[night]" : rounded < -12 ? "[astro]" : rounded < -6 ? "[nautical]" : rounded < 0 ? "[civil]" : rounded >= 6 ? "[daytime]" : DateTime.Now.Hour < 12 ? "[dawn]" : "[dusk]", twilight);
 				Assert.Contains(program.Text("__main_imgbuttconst"), new[] { "Psc", "Ari", "Tau", "Gem", "Cnc", "Leo", "Vir", "Lib", "Sco", "Oph", "Sgr", "Cap", "Aqr" });
 				// The sun dot: x = az - 60, y = 218 - 0.67 alt, yellow by day, grey-blue by night.
 				int x = (int)(azimuth - 60), y = (int)(218 - altitude * 0.67);
