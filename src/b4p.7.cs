@@ -414,7 +414,7 @@ private string __main_getconstellation(string var__main_x)
 {
  try {
 // The ecliptic longitude is in degrees and is split into 13 ranges, returned as the strings "0" to
-// "12". Range 0 wraps around the 0/360 point, covering values below 27.76 or above 351.72. Each
+// "12". Range 0 wraps around the 0/360 point, covering values below 27.76 or from 351.72 on. Each
 // limit belongs to the next range, and exactly 351.72 falls into range 0.
 if ((var__main_x == "" ? 0d : Double.Parse(var__main_x, cul)) < 27.76 || (var__main_x == "" ? 0d : Double.Parse(var__main_x, cul)) >= 351.72) {
 return ("0");
