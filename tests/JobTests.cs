@@ -107,6 +107,7 @@ namespace Taiyo.Tests {
 		[Fact]
 		public void RiseSetPanel_PolarSunNeverRisesOrSets() {
 			using (Program program = Program.Start("0", "89.9", "0", "0", "0")) {
+				Assert.Equal("--:--", program.Call("__main_sunriseset", "-1"));
 				program.Click("__main_imgbuttpa");
 				Assert.Contains("Sun never rises or sets", program.Text("__main_labriseset"));
 			}
