@@ -355,7 +355,7 @@ namespace Dbasic.EnhancedControls {
 
 		public Color propColor {
 			get { return BackgroundColor; }
-			set { BackgroundColor = value; BackColor = value; }
+			set { BackgroundColor = value; BackColor = value; AlternatingBackColor = value; }
 		}
 
 		public void AddEvents() {
