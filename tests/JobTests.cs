@@ -4,6 +4,7 @@ using System.Globalization;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -43,9 +44,18 @@ namespace Taiyo.Tests {
 		[Fact]
 		public void MainScreen_TickDrawsSunAndTexts() {
 			using (Program program = Program.StartTokyo()) {
+				// The tick's own unrounded altitude in degrees (ho, in radians, times rad), read as the tick writes the Alt text:
+				// the rise and set search later in the tick moves ho on to other times.
+				Func<string, double> field = name => double.Parse((string)typeof(Dbasic.b4p).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(program.Main), Invariant);
+				double altitude = double.NaN;
+				program.Ui(() => {
+					Control alt = program.Get<Control>("__main_imgbuttalt");
+					alt.Text = "";
+					alt.TextChanged += (sender, e) => altitude = field("var__main_ho") * field("var__main_rad");
+				});
 				program.Tick("__main_timercomp");
 				double azimuth = Number(program.Text("__main_imgbuttaz"), "Azm ");
-				double altitude = Number(program.Text("__main_imgbuttalt"), "Alt ");
+				Assert.Equal(Math.Round(altitude, 1), Number(program.Text("__main_imgbuttalt"), "Alt "));
 				Assert.InRange(azimuth, 0, 360);
 				Assert.InRange(altitude, -90, 90);
 				// Tokyo is north: horizon-n, its variant by the twilight band (green 0, 24, 48, 72, 96).
