@@ -272,7 +272,7 @@ var__main_t1 = ( ParseNumber(   var__main_ha ) - ParseNumber(   var__main_t )).T
 // Keeps the correction within ±180 degrees so a pass never jumps by more than half a day.
 if (ParseNumber( var__main_t1 ) > 180.00)
 {
-var__main_t1 = ( 360 - ParseNumber( var__main_t1 )).ToString(cul);
+var__main_t1 = ( ParseNumber( var__main_t1 ) - 360d).ToString(cul);
 }
 if (ParseNumber( var__main_t1 ) < -180.00)
 {

@@ -97,7 +97,7 @@ return functionReturnValue;
 				__main_frmecliptic.drawImage(__main_frmecliptic.graphics,Other.GetBitmapFromString("images\\eclpband.gif"),(int)(120 + Convert.ToDouble(var__main_d == "" ? 0 : double.Parse(var__main_d, cul))),20);
 			}
 			if ((Convert.ToDouble(var__main_a == "" ? 0 : double.Parse(var__main_a, cul)) > 325)) {
-				__main_frmecliptic.drawImage(__main_frmecliptic.graphics,Other.GetBitmapFromString("images\\eclpband.gif"),(int)(-1276 + Convert.ToDouble(var__main_d == "" ? 0 : double.Parse(var__main_d, cul)) + 120),20);
+				__main_frmecliptic.drawImage(__main_frmecliptic.graphics,Other.GetBitmapFromString("images\\eclpband.gif"),(int)(-2552 + Convert.ToDouble(var__main_d == "" ? 0 : double.Parse(var__main_d, cul)) + 120),20);
 			}
 			// The sun marker is fixed at x=120 and moves only vertically with declination.
 			__main_frmecliptic.circle(__main_frmecliptic.graphics,120,(int)(120 - Convert.ToDouble(var__main_b == "" ? 0 : double.Parse(var__main_b, cul))),4,Color.FromArgb(-10496),true);
@@ -319,9 +319,7 @@ return functionReturnValue;
 			}
 			_ls_index=2; 
 			 
-			// OpenOrCreate does not truncate, so a shorter download leaves the old file's tail
-			// past the new bytes.
-			htStreams.Add("_main_c1",new CStreamRandom(System.IO.Path.Combine(b4pdir, var__main_f), System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.ReadWrite));
+			htStreams.Add("_main_c1",new CStreamRandom(System.IO.Path.Combine(b4pdir, var__main_f), System.IO.FileMode.Create, System.IO.FileAccess.ReadWrite));
 			htControls.Remove("__main_writer");
 			__main_writer = new BinaryFile.BinaryFile((System.IO.Stream)htStreams["_main_c1"], bool.Parse("false".ToLower(cul)));
 			htControls.Add("__main_writer",__main_writer);
@@ -349,6 +347,14 @@ return functionReturnValue;
 			// _ls_index is 0 only before the download begins; errors there go to ShowError instead
 			// of the retry path.
 			if (_ls_index>0) {
+				// A failed download closes its file and response, so the next one can open them again.
+				if (htStreams.Contains("_main_c1")) {
+					((Dbasic.IStream)htStreams["_main_c1"]).Close();
+					htStreams.Remove("_main_c1");
+				}
+				if (_ls_index==2) {
+					__main_response.Close();
+				}
 				lastError = __ex__;
 				err__main_getimage=_ls_index;
 				localVars = new String[]{var__main_r};

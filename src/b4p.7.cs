@@ -111,7 +111,7 @@ __main_panriseset.Top = 270;
 // just above therefore shows data immediately.
 __main_timercomp.Enabled = Boolean.Parse(("true").ToLower(cul));
 __main_timercomp_tick();
-htStreams.Add("_main_p1", new CStreamRandom(Path.Combine(b4pdir, "images\\phases.dat"), FileMode.OpenOrCreate, FileAccess.ReadWrite));
+htStreams.Add("_main_p1", new CStreamRandom(Path.Combine(b4pdir, "images\\phases.dat"), FileMode.Open, FileAccess.Read));
 htControls.Remove("__main_bin");
 __main_bin = new BinaryFile.BinaryFile(((Stream)(htStreams["_main_p1"])), Boolean.Parse(("true").ToLower(cul)));
 htControls.Add("__main_bin", __main_bin);
@@ -208,7 +208,7 @@ localString1 = (Math.Acos((Math.Cos((var__main_hw == "" ? 0d : Double.Parse(var_
 // The gap between the two hour angles is scaled by the sidereal-to-solar rate factor, turned into
 // degrees with rad and then into hours by dividing by 15 degrees per hour. For example, a gap of
 // 0.1309 rad × 0.99727 × 57.2958 / 15 gives about 0.4987 h.
-localString3 = ((((localString1 == "" ? 0d : Double.Parse(localString1, cul)) * 0.9972695663 - (localString2 == "" ? 0d : Double.Parse(localString2, cul))) * (var__main_rad == "" ? 0d : Double.Parse(var__main_rad, cul)) / 15)).ToString(cul);
+localString3 = ((((localString1 == "" ? 0d : Double.Parse(localString1, cul)) - (localString2 == "" ? 0d : Double.Parse(localString2, cul))) * 0.9972695663 * (var__main_rad == "" ? 0d : Double.Parse(var__main_rad, cul)) / 15)).ToString(cul);
 // Where the Sun never reaches hw, Acos gives NaN rather than throwing: that takes the error path too.
 if (Double.IsNaN(Double.Parse(localString3, cul))) throw new ArithmeticException("no such twilight");
 _localError1 = 0;

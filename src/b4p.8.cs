@@ -354,7 +354,7 @@ namespace  Dbasic
 				// ticks, which formats as 01:30:00. Negative values make the DateTime constructor
 				// throw, and the catch then returns "".
 				var__main_x = (((var__main_x == "" ? 0d : double.Parse(var__main_x, cul)) * 3.6e+10d).ToString(cul));
-				(this.Other.DateTimeParse(var__main_x, timeFormat) % 8.64e+11d).ToString(cul);
+				var__main_x = (this.Other.DateTimeParse(var__main_x, timeFormat) % 8.64e+11d).ToString(cul);
 				functionReturnValue = (new System.DateTime((long)(double.Parse(var__main_x, cul))).ToString(timeFormat, cul));
 				return functionReturnValue;
 			}

@@ -124,6 +124,21 @@ namespace Taiyo.Tests {
 		}
 
 		[Fact]
+		public void RiseSet_FoundWhenTheFirstEstimateIsMoreThanHalfADayOff() {
+			// Tokyo with its zone left at UT: the search starts at 12:00 UT, when the Sun stands far
+			// west of Tokyo's meridian; from November to March its hour angle there is first read as
+			// more than 180 degrees short of the set's.
+			using (Program program = Program.Start("139.69", "35.69", "0", "0", "0")) {
+				Func<string, double> field = name => double.Parse((string)typeof(Dbasic.b4p).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(program.Main), Invariant);
+				program.Call("__main_sunriseset", "1");
+				program.Call("__main_juliandate", (DateTime.Now.Date.Ticks + (long)(field("var__main_set") * 36e9)).ToString(Invariant));
+				program.Call("__main_sunposition");
+				// At set the upper limb is on the horizon: centre about 0.85 degrees below it.
+				Assert.InRange(field("var__main_ho") * 180 / Math.PI, -0.86, -0.84);
+			}
+		}
+
+		[Fact]
 		public void Twilight_PanelShowsHoursAndTimesAndCloses() {
 			using (Program program = Program.StartTokyo()) {
 				program.Click("__main_mnutwilight");
@@ -325,8 +340,11 @@ namespace Taiyo.Tests {
 			}
 		}
 
-		/// <summary>Answers every HTTP request with that body, as a proxy for the image hosts.</summary>
-		private static TcpListener Serve(byte[] body) {
+		/// <summary>
+		/// Answers every HTTP request with that body, as a proxy for the image hosts; where cut is
+		/// given, the first answer is that instead, closed short of the length it states.
+		/// </summary>
+		private static TcpListener Serve(byte[] body, byte[] cut = null) {
 			TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
 			listener.Start();
 			new Thread(() => {
@@ -337,9 +355,17 @@ namespace Taiyo.Tests {
 							StreamReader reader = new StreamReader(stream);
 							while (reader.ReadLine() != "") {
 							}
-							byte[] head = Encoding.ASCII.GetBytes("HTTP/1.0 200 OK\r\nContent-Type: image/gif\r\nContent-Length: " + body.Length + "\r\nConnection: close\r\n\r\n");
+							byte[] sent = cut ?? body;
+							// The cut answer is one chunk that states 1000 bytes more than it holds.
+							string length = cut == null ? "Content-Length: " + body.Length + "\r\n" : "Transfer-Encoding: chunked\r\n\r\n" + (cut.Length + 1000).ToString("X");
+							byte[] head = Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Type: image/gif\r\nConnection: close\r\n" + length + "\r\n");
 							stream.Write(head, 0, head.Length);
-							stream.Write(body, 0, body.Length);
+							stream.Write(sent, 0, sent.Length);
+							if (cut != null) {
+								// The connection drops once the reader has taken what was sent.
+								Thread.Sleep(500);
+								cut = null;
+							}
 						}
 					}
 				}
@@ -370,6 +396,28 @@ namespace Taiyo.Tests {
 					program.Click("__main_imgbuttprev");
 					program.Click("__main_imgbuttprev");
 					Assert.Equal("Solar Wind", program.Text("__main_imgbuttspace"));
+				}
+			}
+			finally {
+				server.Stop();
+				WebRequest.DefaultWebProxy = null;
+			}
+		}
+
+		[Fact]
+		public void OnlineImages_DownloadCutShortLeavesTheNextOneToSave() {
+			MemoryStream first = new MemoryStream(), second = new MemoryStream();
+			new Bitmap(10, 10).Save(first, System.Drawing.Imaging.ImageFormat.Gif);
+			new Bitmap(20, 20).Save(second, System.Drawing.Imaging.ImageFormat.Gif);
+			TcpListener server = Serve(second.ToArray(), first.ToArray());
+			WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + ((IPEndPoint)server.LocalEndpoint).Port + "/");
+			try {
+				using (Program program = Program.StartTokyo()) {
+					program.Click("__main_mnuspace");
+					// The failed download has let go of its file.
+					Assert.False(program.Main.htStreams.Contains("_main_c1"));
+					program.Click("__main_imgbuttrenew");
+					Assert.Equal(second.ToArray(), File.ReadAllBytes(Path.Combine(Program.Folder, "solarwind.gif")));
 				}
 			}
 			finally {
