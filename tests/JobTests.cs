@@ -23,6 +23,11 @@ namespace Taiyo.Tests {
 			return double.Parse(text.Substring(prefix.Length).TrimEnd('°'), Invariant);
 		}
 
+		/// <summary>A number the program keeps in one of its fields.</summary>
+		private static double Field(Program program, string name) {
+			return double.Parse((string)typeof(Dbasic.b4p).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(program.Main), Invariant);
+		}
+
 		[Fact]
 		public void Start_ReadsSettingsAndShowsMainForm() {
 			using (Program program = Program.StartTokyo()) {
@@ -46,12 +51,11 @@ namespace Taiyo.Tests {
 			using (Program program = Program.StartTokyo()) {
 				// The tick's own unrounded altitude in degrees (ho, in radians, times rad), read as the tick writes the Alt text:
 				// the rise and set search later in the tick moves ho on to other times.
-				Func<string, double> field = name => double.Parse((string)typeof(Dbasic.b4p).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(program.Main), Invariant);
 				double altitude = double.NaN;
 				program.Ui(() => {
 					Control alt = program.Get<Control>("__main_imgbuttalt");
 					alt.Text = "";
-					alt.TextChanged += (sender, e) => altitude = field("var__main_ho") * field("var__main_rad");
+					alt.TextChanged += (sender, e) => altitude = Field(program, "var__main_ho") * Field(program, "var__main_rad");
 				});
 				program.Tick("__main_timercomp");
 				double azimuth = Number(program.Text("__main_imgbuttaz"), "Azm ");
@@ -129,12 +133,11 @@ namespace Taiyo.Tests {
 			// west of Tokyo's meridian; from November to March its hour angle there is first read as
 			// more than 180 degrees short of the set's.
 			using (Program program = Program.Start("139.69", "35.69", "0", "0", "0")) {
-				Func<string, double> field = name => double.Parse((string)typeof(Dbasic.b4p).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(program.Main), Invariant);
 				program.Call("__main_sunriseset", "1");
-				program.Call("__main_juliandate", (DateTime.Now.Date.Ticks + (long)(field("var__main_set") * 36e9)).ToString(Invariant));
+				program.Call("__main_juliandate", (DateTime.Now.Date.Ticks + (long)(Field(program, "var__main_set") * 36e9)).ToString(Invariant));
 				program.Call("__main_sunposition");
 				// At set the upper limb is on the horizon: centre about 0.85 degrees below it.
-				Assert.InRange(field("var__main_ho") * 180 / Math.PI, -0.86, -0.84);
+				Assert.InRange(Field(program, "var__main_ho") * 180 / Math.PI, -0.86, -0.84);
 			}
 		}
 
