@@ -14,7 +14,7 @@ namespace Dbasic.EnhancedControls {
 	public class CEnhancedObject {
 		private readonly b4p main;
 		// Each outside-library object, such as the tray icon, to its name.
-		public Hashtable htShemotAzamim = new Hashtable();
+		public Hashtable htObjectNames = new Hashtable();
 
 		public CEnhancedObject(b4p main) {
 			this.main = main;
@@ -31,8 +31,8 @@ namespace Dbasic.EnhancedControls {
 		/// <summary>
 		/// The click of an outside-library object: runs the sub "&lt;its name&gt;_click".
 		/// </summary>
-		public void MetapelEruim(object sender, EventArgs e) {
-			EventHandler handler = Handler(htShemotAzamim[sender] + "_click");
+		public void ObjectClick(object sender, EventArgs e) {
+			EventHandler handler = Handler(htObjectNames[sender] + "_click");
 			if (handler != null) {
 				handler(sender, e);
 			}

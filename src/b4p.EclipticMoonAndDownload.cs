@@ -295,16 +295,16 @@ return functionReturnValue;
 			__main_response = new HTTP.WebResponse();
 			htControls.Add("__main_response",__main_response);
 			 
-			if (!CEnhancedObject.htShemotAzamim.Contains(__main_response)) {
-				CEnhancedObject.htShemotAzamim.Add(__main_response,"__main_response");
+			if (!CEnhancedObject.htObjectNames.Contains(__main_response)) {
+				CEnhancedObject.htObjectNames.Add(__main_response,"__main_response");
 			}
 			 
 			htControls.Remove("__main_request");
 			__main_request = new HTTP.WebRequest(var__main_u);
 			htControls.Add("__main_request",__main_request);
 			 
-			if (!CEnhancedObject.htShemotAzamim.Contains(__main_request)) {
-				CEnhancedObject.htShemotAzamim.Add(__main_request,"__main_request");
+			if (!CEnhancedObject.htObjectNames.Contains(__main_request)) {
+				CEnhancedObject.htObjectNames.Add(__main_request,"__main_request");
 			}
 			// 240000 ms, a four-minute timeout.
 			__main_request.TimeOut = 240000;
@@ -314,8 +314,8 @@ return functionReturnValue;
 			__main_reader = new BinaryFile.BinaryFile(__main_response.GetStream(), bool.Parse("true".ToLower(cul)));
 			htControls.Add("__main_reader",__main_reader);
 			 
-			if (!CEnhancedObject.htShemotAzamim.Contains(__main_reader)) {
-				CEnhancedObject.htShemotAzamim.Add(__main_reader,"__main_reader");
+			if (!CEnhancedObject.htObjectNames.Contains(__main_reader)) {
+				CEnhancedObject.htObjectNames.Add(__main_reader,"__main_reader");
 			}
 			_ls_index=2; 
 			 
@@ -324,8 +324,8 @@ return functionReturnValue;
 			__main_writer = new BinaryFile.BinaryFile((System.IO.Stream)htStreams["_main_c1"], bool.Parse("false".ToLower(cul)));
 			htControls.Add("__main_writer",__main_writer);
 			 
-			if (!CEnhancedObject.htShemotAzamim.Contains(__main_writer)) {
-				CEnhancedObject.htShemotAzamim.Add(__main_writer,"__main_writer");
+			if (!CEnhancedObject.htObjectNames.Contains(__main_writer)) {
+				CEnhancedObject.htObjectNames.Add(__main_writer,"__main_writer");
 			}
 			var__main_buffer = new byte[4096];
 			var__main_r = __main_reader.ReadBytes((byte[])var__main_buffer, 4096).ToString(cul);

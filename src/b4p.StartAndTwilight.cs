@@ -28,11 +28,11 @@ string localSt = "";
 htControls.Remove("__main_reg");
 __main_reg = new Registry.Registry();
 htControls.Add("__main_reg", __main_reg);
-if (!CEnhancedObject.htShemotAzamim.Contains(__main_reg)) CEnhancedObject.htShemotAzamim.Add(__main_reg, "__main_reg"); 
+if (!CEnhancedObject.htObjectNames.Contains(__main_reg)) CEnhancedObject.htObjectNames.Add(__main_reg, "__main_reg"); 
 htControls.Remove("__main_input");
 __main_input = new ControlsExDevice.InputBox();
 htControls.Add("__main_input", __main_input);
-if (!CEnhancedObject.htShemotAzamim.Contains(__main_input)) CEnhancedObject.htShemotAzamim.Add(__main_input, "__main_input"); 
+if (!CEnhancedObject.htObjectNames.Contains(__main_input)) CEnhancedObject.htObjectNames.Add(__main_input, "__main_input"); 
 // The registration check runs under this root. In the Windows branch the root is then switched, so
 // the order of these calls matters.
 __main_reg.RootKey(2147483649);
@@ -41,11 +41,11 @@ Cursor.Current = (Boolean.Parse(("true").ToLower(cul)) ? Cursors.WaitCursor : Cu
 htControls.Remove("__main_hard");
 __main_hard = new System.Hardware();
 htControls.Add("__main_hard", __main_hard);
-if (!CEnhancedObject.htShemotAzamim.Contains(__main_hard)) CEnhancedObject.htShemotAzamim.Add(__main_hard, "__main_hard"); 
+if (!CEnhancedObject.htObjectNames.Contains(__main_hard)) CEnhancedObject.htObjectNames.Add(__main_hard, "__main_hard"); 
 htControls.Remove("__main_scb");
 __main_scb = new ScrollBar.ScrollBar(CEnhancedObject.GetControlStringOrRef("main", "frmMain"), 0, 240, 240, 12, Boolean.Parse(("false").ToLower(cul)));
 htControls.Add("__main_scb", __main_scb);
-if (!CEnhancedObject.htShemotAzamim.Contains(__main_scb)) CEnhancedObject.htShemotAzamim.Add(__main_scb, "__main_scb"); 
+if (!CEnhancedObject.htObjectNames.Contains(__main_scb)) CEnhancedObject.htObjectNames.Add(__main_scb, "__main_scb"); 
 __main_scb.LargeChange = 10;
 __main_scb.SmallChange = 5;
 __main_scb.Minimum = -240;
@@ -55,8 +55,8 @@ __main_hard.GCCollect();
 htControls.Remove("__main_ni");
 __main_ni = new NotifyIconNS.NotifyIcon();
 htControls.Add("__main_ni", __main_ni);
-if (!CEnhancedObject.htShemotAzamim.Contains(__main_ni)) CEnhancedObject.htShemotAzamim.Add(__main_ni, "__main_ni"); 
-__main_ni.Click += new System.EventHandler(CEnhancedObject.MetapelEruim);
+if (!CEnhancedObject.htObjectNames.Contains(__main_ni)) CEnhancedObject.htObjectNames.Add(__main_ni, "__main_ni"); 
+__main_ni.Click += new System.EventHandler(CEnhancedObject.ObjectClick);
 __main_ni.Add();
 }
  else {
@@ -67,7 +67,7 @@ __main_reg.RootKey(2147483650);
 htControls.Remove("__main_flb");
 __main_flb = new FormLib.FormLib(((Form)(CEnhancedObject.GetControlStringOrRef("main", "frmMain"))), this);
 htControls.Add("__main_flb", __main_flb);
-if (!CEnhancedObject.htShemotAzamim.Contains(__main_flb)) CEnhancedObject.htShemotAzamim.Add(__main_flb, "__main_flb"); 
+if (!CEnhancedObject.htObjectNames.Contains(__main_flb)) CEnhancedObject.htObjectNames.Add(__main_flb, "__main_flb"); 
 __main_changefont();
 }
 // The ini lines must be, in order, longitude, latitude, time zone, last city row and altitude. A
@@ -115,7 +115,7 @@ htStreams.Add("_main_p1", new CStreamRandom(Path.Combine(b4pdir, "images\\phases
 htControls.Remove("__main_bin");
 __main_bin = new BinaryFile.BinaryFile(((Stream)(htStreams["_main_p1"])), Boolean.Parse(("true").ToLower(cul)));
 htControls.Add("__main_bin", __main_bin);
-if (!CEnhancedObject.htShemotAzamim.Contains(__main_bin)) CEnhancedObject.htShemotAzamim.Add(__main_bin, "__main_bin"); 
+if (!CEnhancedObject.htObjectNames.Contains(__main_bin)) CEnhancedObject.htObjectNames.Add(__main_bin, "__main_bin"); 
 // The loop reads exactly 30 images from phases.dat, in order, into ilphases. Their position is the
 // day index used by getmoondata.
 localSt = "0";

@@ -48,8 +48,8 @@ namespace Dbasic {
 			this.quitFlag = true;
 			this.shownForm = null;
 
-			if (CEnhancedObject.htShemotAzamim != null) {
-				CEnhancedObject.htShemotAzamim.Clear();
+			if (CEnhancedObject.htObjectNames != null) {
+				CEnhancedObject.htObjectNames.Clear();
 			}
 			// Every stream is closed before the table is cleared, so no entry is left pointing at
 			// an open stream.
