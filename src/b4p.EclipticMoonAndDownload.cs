@@ -1,9 +1,7 @@
 namespace Dbasic {
 using System;
 using System.Windows.Forms;
-using System.Data;
 using System.Drawing;
-using System.Runtime.CompilerServices;
 
 
 
@@ -478,5 +476,3 @@ return functionReturnValue;
 }
 }
 }
-#pragma warning restore 108
-#pragma warning restore 162

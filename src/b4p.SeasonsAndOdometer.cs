@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using System.Windows;
 namespace Dbasic
 {
 	public partial class b4p

@@ -1,15 +1,9 @@
-#region Using directives
-
 using System;
 using System.IO;
 using System.Drawing;
 using System.Text;
-using System.Data.SqlTypes;
 using System.Windows.Forms;
-using Dbasic;
 using Dbasic.EnhancedControls;
-
-#endregion
 
 namespace Dbasic {
 public partial class b4p {
