@@ -283,7 +283,7 @@ namespace Dbasic
                 ;
                 // Sets the step direction, then starts the timer that does the actual stepping.
                 var__main_movdir = ("5");
-                __main_timerecl.Enabled = bool.Parse("true".ToLower(cul));
+                __main_timerecl.Enabled = true;
                 return "";
                 }
             catch (System.Exception localException1)
@@ -298,7 +298,7 @@ namespace Dbasic
                 {
                 // The wait cursor is shown only while the blocking download runs. Note that the
                 // catch block does not restore the default cursor.
-                System.Windows.Forms.Cursor.Current = bool.Parse("true".ToLower(cul)) ? System.Windows.Forms.Cursors.WaitCursor : System.Windows.Forms.Cursors.Default;
+                System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
                 ;
                 switch (var__main_space)
                     {
@@ -322,7 +322,7 @@ namespace Dbasic
                     break;
                     }
                 __main_showsaved();
-                System.Windows.Forms.Cursor.Current = bool.Parse("false".ToLower(cul)) ? System.Windows.Forms.Cursors.WaitCursor : System.Windows.Forms.Cursors.Default;
+                System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
                 ;
                 return "";
                 }
@@ -339,8 +339,8 @@ namespace Dbasic
                 ;
                 // Closing the sun-earth form stops the sidereal timer and resumes the compass
                 // timer, which drives the redraws.
-                __main_timersid.Enabled = bool.Parse("false".ToLower(cul));
-                __main_timercomp.Enabled = bool.Parse("true".ToLower(cul));
+                __main_timersid.Enabled = false;
+                __main_timercomp.Enabled = true;
                 return "";
                 }
             catch (System.Exception localException1)
@@ -538,7 +538,7 @@ namespace Dbasic
             try
                 {
                 ;
-                __main_timersid.Enabled = bool.Parse("false".ToLower(cul));
+                __main_timersid.Enabled = false;
                 __main_mnuecliptic_click();
                 return "";
                 }

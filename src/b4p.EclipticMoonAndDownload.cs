@@ -197,7 +197,7 @@ return functionReturnValue;
 		string functionReturnValue = ""; 
 		try { 
 			__main_imgbutteclhead.Text = "Position on Ecliptic";
-			__main_timerecl.Enabled = bool.Parse("false".ToLower(cul));
+			__main_timerecl.Enabled = false;
 			__main_juliandate(DateTime.Now.Ticks.ToString(cul));
 			__main_sunposition();
 			__main_draweclipticchart();
@@ -218,10 +218,10 @@ return functionReturnValue;
     private string __main_registration() {
 		try { 
 			if ((RCompareEqual(Other.GetStringFromObject(__main_reg.GetValue(var__main_regkey, "Owner")), var__main_honyaku))) {
-				__main_mnuregister.Enabled = bool.Parse("false".ToLower(cul));
+				__main_mnuregister.Enabled = false;
 				return "";
 			}
-			__main_timerreg.Enabled = bool.Parse("true".ToLower(cul));
+			__main_timerreg.Enabled = true;
 			return "";
 }		catch (Exception __ex__) { 
 			ShowError(__ex__,"__main_registration");
@@ -237,7 +237,7 @@ return functionReturnValue;
     private string __main_mnusetting_click() {
 		try { 
 			if ((Convert.ToDouble(__main_tblcity.dataTable.DefaultView.Count) < 1)) {
-				__main_tblcity.LoadCSV("citylist.csv",","[0], bool.Parse("true".ToLower(cul)), bool.Parse("true".ToLower(cul)));
+				__main_tblcity.LoadCSV("citylist.csv",","[0], true, true);
 				// The first two columns share the grid width; columns 2 to 4 are given width 0 so
 				// they stay in the table without being shown.
 				__main_tblcity.TableStyles[0].GridColumnStyles[__main_tblcity.TableStyles[0].GridColumnStyles[0].MappingName].Width = Convert.ToInt32(((Control)__main_tblcity).Width / 2 - 10);
@@ -274,7 +274,7 @@ return functionReturnValue;
 				var__main_r = localVars[0];
 				if (err__main_getimage==1) {
 					err__main_getimage=0;
-					Cursor.Current = bool.Parse("false".ToLower(cul))?Cursors.WaitCursor:Cursors.Default;
+					Cursor.Current = Cursors.Default;
 					MessageBox.Show("Data unavailable or Error or Device is offline.", " Taiyo", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1).ToString(cul);
 					functionReturnValue = "";
 					return functionReturnValue;
@@ -309,7 +309,7 @@ return functionReturnValue;
 			__main_response.Value = __main_request.GetResponse();
 			 
 			htControls.Remove("__main_reader");
-			__main_reader = new BinaryFile.BinaryFile(__main_response.GetStream(), bool.Parse("true".ToLower(cul)));
+			__main_reader = new BinaryFile.BinaryFile(__main_response.GetStream(), true);
 			htControls.Add("__main_reader",__main_reader);
 			 
 			if (!CEnhancedObject.htObjectNames.Contains(__main_reader)) {
@@ -319,7 +319,7 @@ return functionReturnValue;
 			 
 			htStreams.Add("_main_c1",new CStreamRandom(System.IO.Path.Combine(b4pdir, var__main_f), System.IO.FileMode.Create, System.IO.FileAccess.ReadWrite));
 			htControls.Remove("__main_writer");
-			__main_writer = new BinaryFile.BinaryFile((System.IO.Stream)htStreams["_main_c1"], bool.Parse("false".ToLower(cul)));
+			__main_writer = new BinaryFile.BinaryFile((System.IO.Stream)htStreams["_main_c1"], false);
 			htControls.Add("__main_writer",__main_writer);
 			 
 			if (!CEnhancedObject.htObjectNames.Contains(__main_writer)) {
@@ -388,8 +388,8 @@ return functionReturnValue;
 		try { 
 			// The compass timer is stopped before the ephemeris timer starts, and the tick is run
 			// once so the form has data when it first appears.
-			__main_timercomp.Enabled = bool.Parse("false".ToLower(cul));
-			__main_timerephem.Enabled = bool.Parse("true".ToLower(cul));
+			__main_timercomp.Enabled = false;
+			__main_timerephem.Enabled = true;
 			__main_timerephem_tick();
 			__main_frmephem.show();
 			return "";

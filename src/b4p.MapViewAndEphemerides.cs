@@ -8,7 +8,7 @@ namespace  Dbasic
 			try
 			{
 				// The slider is reset to 0.
-				__main_scb.Value = int.Parse("0".ToLower(cul));
+				__main_scb.Value = 0;
 				return "";
 			}
 			catch (System.Exception __err)
@@ -177,8 +177,8 @@ namespace  Dbasic
 			{
 				// The zodiac timer is stopped before timercomp resumes, so the two never run
 				// together.
-				__main_timerzod.Enabled = bool.Parse("false".ToLower(cul));
-				__main_timercomp.Enabled = bool.Parse("true".ToLower(cul));
+				__main_timerzod.Enabled = false;
+				__main_timercomp.Enabled = true;
 				return "";
 			}
 			catch (System.Exception __err)
@@ -227,7 +227,7 @@ namespace  Dbasic
 				// A step of −5 sets the direction used by the ecliptic timer. The timer is only
 				// enabled after the step is set, so its first tick moves backwards.
 				var__main_movdir = (5d * (-1d)).ToString(cul);
-				__main_timerecl.Enabled = bool.Parse("true".ToLower(cul));
+				__main_timerecl.Enabled = true;
 				return "";
 			}
 			catch (System.Exception __err)
@@ -276,8 +276,8 @@ namespace  Dbasic
 			{
 				// The form's own timer is stopped before the main compass timer restarts, so the
 				// two never run together.
-				__main_timerecl.Enabled = bool.Parse("false".ToLower(cul));
-				__main_timercomp.Enabled = bool.Parse("true".ToLower(cul));
+				__main_timerecl.Enabled = false;
+				__main_timercomp.Enabled = true;
 				return "";
 			}
 			catch (System.Exception __err)

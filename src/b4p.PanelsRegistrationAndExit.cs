@@ -55,7 +55,7 @@ namespace Dbasic
             try
             {
                 this.__main_imgbutteclhead.Text = "Position on Ecliptic";
-                this.__main_timerzod.Enabled = Convert.ToBoolean("false".ToLower(cul));
+                this.__main_timerzod.Enabled = false;
                 // The date is reset to now first, then the position is computed from it, then the
                 // chart is redrawn from that position.
                 this.__main_juliandate(DateTime.Now.Ticks.ToString(cul));
@@ -84,7 +84,7 @@ namespace Dbasic
                 {
                     if (var__main_space == "0")
                     {
-                        if (File.Exists(Path.Combine(this.b4pdir, "solarwind.gif")).ToString(cul).ToLower(cul).ToLower(cul) == "true")
+                        if (File.Exists(Path.Combine(this.b4pdir, "solarwind.gif")))
                         {
                             this.__main_frmspace.drawImage(this.__main_frmspace.graphics, this.Other.GetBitmapFromString("solarwind.gif"), -75, 20);
                         }
@@ -94,7 +94,7 @@ namespace Dbasic
                     }
                     else if (var__main_space == "1")
                     {
-                        if (File.Exists(Path.Combine(this.b4pdir, "sunspots.gif")).ToString(cul).ToLower(cul).ToLower(cul) == "true")
+                        if (File.Exists(Path.Combine(this.b4pdir, "sunspots.gif")))
                         {
                             this.__main_frmspace.drawImage(this.__main_frmspace.graphics, this.Other.GetBitmapFromString("sunspots.gif"), 10, 20, 230, 240);
                         }
@@ -103,7 +103,7 @@ namespace Dbasic
                     }
                     else if (var__main_space == "2")
                     {
-                        if (File.Exists(Path.Combine(this.b4pdir, "photosphere.gif")).ToString(cul).ToLower(cul).ToLower(cul) == "true")
+                        if (File.Exists(Path.Combine(this.b4pdir, "photosphere.gif")))
                         {
                             this.__main_frmspace.drawImage(this.__main_frmspace.graphics, this.Other.GetBitmapFromString("photosphere.gif"), 0, 0, 240, 240);
                         }
@@ -112,7 +112,7 @@ namespace Dbasic
                     }
                     else if (var__main_space == "3")
                     {
-                        if (File.Exists(Path.Combine(this.b4pdir, "aurora-n.gif")).ToString(cul).ToLower(cul).ToLower(cul) == "true")
+                        if (File.Exists(Path.Combine(this.b4pdir, "aurora-n.gif")))
                         {
                             this.__main_frmspace.drawImage(this.__main_frmspace.graphics, this.Other.GetBitmapFromString("aurora-n.gif"), 10, 20);
                         }
@@ -121,7 +121,7 @@ namespace Dbasic
                     }
                     else if (var__main_space == "4")
                     {
-                        if (File.Exists(Path.Combine(this.b4pdir, "aurora-s.gif")).ToString(cul).ToLower(cul).ToLower(cul) == "true")
+                        if (File.Exists(Path.Combine(this.b4pdir, "aurora-s.gif")))
                         {
                             this.__main_frmspace.drawImage(this.__main_frmspace.graphics, this.Other.GetBitmapFromString("aurora-s.gif"), 10, 20);
                         }
@@ -147,7 +147,7 @@ namespace Dbasic
         {
             try
             {
-                this.__main_timerreg.Enabled = Convert.ToBoolean("false".ToLower(cul));
+                this.__main_timerreg.Enabled = false;
                 string txt = this.__main_input.Show("Please enter your registration key\r\nand press the [OK] button.", "Registration", "", -1, -1);
                 bool flag = false;
                 string var_txt = txt;
@@ -178,7 +178,7 @@ namespace Dbasic
                         this.__main_reg.RootKey(2147483649u);
                         this.__main_reg.SetStringValue(this.var__main_regkey, "Owner", this.var__main_honyaku);
                         MessageBox.Show("The software is now registered. Thank you!", " Confirmation", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1).ToString(cul);
-                        this.__main_mnuregister.Enabled = Convert.ToBoolean("false".ToLower(cul));
+                        this.__main_mnuregister.Enabled = false;
                         return "";
                     }
                     if (flag || (var_txt != ""))
@@ -187,7 +187,7 @@ namespace Dbasic
                     }
                     var_txt = "0";
                 }
-                this.__main_timerreg.Enabled = Convert.ToBoolean("true".ToLower(cul));
+                this.__main_timerreg.Enabled = true;
                 return "";
             }
             catch (Exception exception)
@@ -203,8 +203,8 @@ namespace Dbasic
             {
                 // The ephemeris timer is stopped and the compass timer resumed, so only one of
                 // them runs after the form closes.
-                this.__main_timerephem.Enabled = Convert.ToBoolean("false".ToLower(cul));
-                this.__main_timercomp.Enabled = Convert.ToBoolean("true".ToLower(cul));
+                this.__main_timerephem.Enabled = false;
+                this.__main_timercomp.Enabled = true;
                 return "";
             }
             catch (Exception exception)
@@ -471,7 +471,7 @@ namespace Dbasic
             {
                 // Each tick then moves the chart by -5 days.
                 this.var__main_movdir = (-5.0).ToString(cul);
-                this.__main_timerzod.Enabled = Convert.ToBoolean("true".ToLower(cul));
+                this.__main_timerzod.Enabled = true;
                 return "";
             }
             catch (Exception exception)
@@ -493,8 +493,8 @@ namespace Dbasic
                     this.__main_frmmain.cancelClose = true;
                     return "";
                 }
-                Cursor.Current = Convert.ToBoolean("true".ToLower(cul)) ? Cursors.WaitCursor : Cursors.Default;
-                this.__main_timercomp.Enabled = Convert.ToBoolean("false".ToLower(cul));
+                Cursor.Current = Cursors.WaitCursor;
+                this.__main_timercomp.Enabled = false;
                 // Settings are saved before the path is registered. The backlight is restored only
                 // when cPPC is "true".
                 this.__main_saveinifile();
@@ -504,7 +504,7 @@ namespace Dbasic
                     this.__main_hard.BackLightNormal();
                     this.__main_hard.GCCollect();
                 }
-                Cursor.Current = Convert.ToBoolean("false".ToLower(cul)) ? Cursors.WaitCursor : Cursors.Default;
+                Cursor.Current = Cursors.Default;
                 return "";
             }
             catch (Exception exception)
@@ -520,7 +520,7 @@ namespace Dbasic
             {
                 // The compass timer is held off during the slide so its ticks don't run inside the
                 // DoEvents calls. It is switched back on only after the loop finishes.
-                this.__main_timercomp.Enabled = Convert.ToBoolean("false".ToLower(cul));
+                this.__main_timercomp.Enabled = false;
                 string str = var__main_von;
                 double num = ParseNumber(var__main_di);
                 double num2 = ParseNumber(var__main_nach);
@@ -533,7 +533,7 @@ namespace Dbasic
                     this.__main_panriseset.Top = (int) ParseNumber(str);
                     str = (i + num).ToString(cul);
                 }
-                this.__main_timercomp.Enabled = Convert.ToBoolean("true".ToLower(cul));
+                this.__main_timercomp.Enabled = true;
                 return "";
             }
             catch (Exception exception)

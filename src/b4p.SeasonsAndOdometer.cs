@@ -173,7 +173,7 @@ namespace Dbasic
 
 			try
 			{
-				((Control)__main_pantwilight).Visible = bool.Parse("false".ToLower(cul));
+				((Control)__main_pantwilight).Visible = false;
 				functionReturn = "";
 				return functionReturn;
 			}
@@ -461,7 +461,7 @@ namespace Dbasic
 
 			try
 			{
-				__main_timerecl.Enabled = bool.Parse("false".ToLower(cul));
+				__main_timerecl.Enabled = false;
 				functionReturn = "";
 				return functionReturn;
 			}
@@ -500,7 +500,7 @@ namespace Dbasic
 			try
 			{
 				// The comp timer is stopped before the ecliptic chart is drawn and shown.
-				__main_timercomp.Enabled = bool.Parse("false".ToLower(cul));
+				__main_timercomp.Enabled = false;
 				__main_draweclipticchart();
 				__main_frmecliptic.show();
 				functionReturn = "";

@@ -31,13 +31,13 @@ if (!CEnhancedObject.htObjectNames.Contains(__main_input)) CEnhancedObject.htObj
 // the order of these calls matters.
 __main_reg.RootKey(2147483649);
 __main_registration();
-Cursor.Current = (Boolean.Parse(("true").ToLower(cul)) ? Cursors.WaitCursor : Cursors.Default);
+Cursor.Current = Cursors.WaitCursor;
 htControls.Remove("__main_hard");
 __main_hard = new System.Hardware();
 htControls.Add("__main_hard", __main_hard);
 if (!CEnhancedObject.htObjectNames.Contains(__main_hard)) CEnhancedObject.htObjectNames.Add(__main_hard, "__main_hard"); 
 htControls.Remove("__main_scb");
-__main_scb = new ScrollBar.ScrollBar(CEnhancedObject.GetControlStringOrRef("main", "frmMain"), 0, 240, 240, 12, Boolean.Parse(("false").ToLower(cul)));
+__main_scb = new ScrollBar.ScrollBar(CEnhancedObject.GetControlStringOrRef("main", "frmMain"), 0, 240, 240, 12, false);
 htControls.Add("__main_scb", __main_scb);
 if (!CEnhancedObject.htObjectNames.Contains(__main_scb)) CEnhancedObject.htObjectNames.Add(__main_scb, "__main_scb"); 
 __main_scb.LargeChange = 10;
@@ -54,7 +54,7 @@ __main_ni.Click += new System.EventHandler(CEnhancedObject.ObjectClick);
 __main_ni.Add();
 }
  else {
-__main_mnusystem.Enabled = Boolean.Parse(("false").ToLower(cul));
+__main_mnusystem.Enabled = false;
 __main_mnusystem.Text = "";
  //Registry : set the root to HKEY_LOCAL_MACHINE
 __main_reg.RootKey(2147483650);
@@ -66,7 +66,7 @@ __main_changefont();
 }
 // The ini lines must be, in order, longitude, latitude, time zone, last city row and altitude. A
 // missing line is read as "@eof@".
-if (File.Exists(Path.Combine(b4pdir, "taiyo.ini")).ToString(cul).ToLower(cul) == ("true").ToLower(cul)) {
+if (File.Exists(Path.Combine(b4pdir, "taiyo.ini"))) {
 htStreams.Add("_main_c1", new CStreamReader(Path.Combine(b4pdir, "taiyo.ini"), Encoding.UTF8));
 var__main_geo_lon = ((StreamReader)(htStreams["_main_c1"])).ReadLine();
 var__main_geo_lon = (var__main_geo_lon == null ? "@eof@" : var__main_geo_lon);
@@ -103,11 +103,11 @@ timeFormat = "HH:mm:ss".Replace("M", "m").Replace("S", "s").Replace("T", "t");
 __main_panriseset.Top = 270;
 // The compass timer is started and ticked once before the phase images are loaded. The form opened
 // just above therefore shows data immediately.
-__main_timercomp.Enabled = Boolean.Parse(("true").ToLower(cul));
+__main_timercomp.Enabled = true;
 __main_timercomp_tick();
 htStreams.Add("_main_p1", new CStreamRandom(Path.Combine(b4pdir, "images\\phases.dat"), FileMode.Open, FileAccess.Read));
 htControls.Remove("__main_bin");
-__main_bin = new BinaryFile.BinaryFile(((Stream)(htStreams["_main_p1"])), Boolean.Parse(("true").ToLower(cul)));
+__main_bin = new BinaryFile.BinaryFile(((Stream)(htStreams["_main_p1"])), true);
 htControls.Add("__main_bin", __main_bin);
 if (!CEnhancedObject.htObjectNames.Contains(__main_bin)) CEnhancedObject.htObjectNames.Add(__main_bin, "__main_bin"); 
 // The loop reads exactly 30 images from phases.dat, in order, into ilphases. Their position is the
@@ -127,10 +127,10 @@ System.GC.Collect();
 __main_loadconstellations();
 // The settings form is opened last, after the images and constellations are loaded, because
 // closing it redraws the compass.
-if (File.Exists(Path.Combine(b4pdir, "taiyo.ini")).ToString(cul).ToLower(cul) == ("false").ToLower(cul)) {
+if (!File.Exists(Path.Combine(b4pdir, "taiyo.ini"))) {
 __main_mnusetting_click();
 }
-Cursor.Current = (Boolean.Parse(("false").ToLower(cul)) ? Cursors.WaitCursor : Cursors.Default);
+Cursor.Current = Cursors.Default;
 return "";
 } catch(Exception __ex__) {
 ShowError(__ex__, "__main_app_start");
@@ -151,10 +151,10 @@ __main_frmmain.drawString(__main_frmmain.graphics, (("N1".ToLower(cul)[0] != 'd'
 __main_frmmain.drawString(__main_frmmain.graphics, (("N1".ToLower(cul)[0] != 'd' ? (var__main_ph_moon == "" ? 0d : Double.Parse(var__main_ph_moon, cul)).ToString(localString2 = ("N1".ToLower(cul)), cul) : (((int)((var__main_ph_moon == "" ? 0d : Double.Parse(var__main_ph_moon, cul)))).ToString(localString2 = ("N1".ToLower(cul)), cul)))) + '°'.ToString(cul), 7, 190, 85, 400, 400, System.Drawing.Color.FromArgb(-1));
 // The age marker moves up 50 pixels over one 29.5-day cycle, from y = 90 at new moon to y = 40 at
 // the end of the cycle.
-__main_frmmain.line(__main_frmmain.graphics, 220, ((int)(((90) - ((var__main_mage == "" ? 0d : Double.Parse(var__main_mage, cul)) * 50 / 29.5)))), 230, ((int)(((90) - ((var__main_mage == "" ? 0d : Double.Parse(var__main_mage, cul)) * 50 / 29.5)))), System.Drawing.Color.FromArgb(-1), false, Boolean.Parse(("false").ToLower(cul)));
+__main_frmmain.line(__main_frmmain.graphics, 220, ((int)(((90) - ((var__main_mage == "" ? 0d : Double.Parse(var__main_mage, cul)) * 50 / 29.5)))), 230, ((int)(((90) - ((var__main_mage == "" ? 0d : Double.Parse(var__main_mage, cul)) * 50 / 29.5)))), System.Drawing.Color.FromArgb(-1), false, false);
 // The height m_ho is turned into degrees with rad, and 90° maps to 28 pixels above y = 66, so the
 // zenith is at y = 38. Negative heights draw below 66.
-__main_frmmain.line(__main_frmmain.graphics, 168, ((int)(((66) - (((var__main_m_ho == "" ? 0d : Double.Parse(var__main_m_ho, cul)) * (var__main_rad == "" ? 0d : Double.Parse(var__main_rad, cul)) * 28 / 90))))), 175, ((int)(((66) - (((var__main_m_ho == "" ? 0d : Double.Parse(var__main_m_ho, cul)) * (var__main_rad == "" ? 0d : Double.Parse(var__main_rad, cul)) * 28 / 90))))), System.Drawing.Color.FromArgb(-256), false, Boolean.Parse(("false").ToLower(cul)));
+__main_frmmain.line(__main_frmmain.graphics, 168, ((int)(((66) - (((var__main_m_ho == "" ? 0d : Double.Parse(var__main_m_ho, cul)) * (var__main_rad == "" ? 0d : Double.Parse(var__main_rad, cul)) * 28 / 90))))), 175, ((int)(((66) - (((var__main_m_ho == "" ? 0d : Double.Parse(var__main_m_ho, cul)) * (var__main_rad == "" ? 0d : Double.Parse(var__main_rad, cul)) * 28 / 90))))), System.Drawing.Color.FromArgb(-256), false, false);
 return "";
 } catch(Exception __ex__) {
 ShowError(__ex__, "__main_getmoondata");
@@ -166,8 +166,8 @@ private string __main_mnucharts_click()
  try {
 // Only one of the two timers runs at a time. The chart view stops the compass timer and drives the
 // sidereal timer instead, ticking it once so the form is filled before it is shown.
-__main_timercomp.Enabled = Boolean.Parse(("false").ToLower(cul));
-__main_timersid.Enabled = Boolean.Parse(("true").ToLower(cul));
+__main_timercomp.Enabled = false;
+__main_timersid.Enabled = true;
 __main_timersid_tick();
 __main_frmsunearth.show();
 return "";
@@ -337,7 +337,7 @@ localString2 += ("Set: " + __main_hours2hhmm(var__main_set) + "\r\n\r\n");
 localString1 += ("no rise");
 localString2 += ("no set");
 __main_imgbuttduration.Text = "no twilight";
-__main_pantwilight.Visible = Boolean.Parse(("true").ToLower(cul));
+__main_pantwilight.Visible = true;
 __main_labrise.Text = localString1;
 __main_labset.Text = localString2;
 return "";
@@ -379,7 +379,7 @@ __main_imgbuttduration.Text = "Twilight duration: " + __main_hours2hhmmlong(loca
 }
 __main_labrise.Text = localString1;
 __main_labset.Text = localString2;
-__main_pantwilight.Visible = Boolean.Parse(("true").ToLower(cul));
+__main_pantwilight.Visible = true;
 _localError1 = 0;
 return "";
 } catch (Exception __ex__) {
@@ -449,7 +449,7 @@ private string __main_mnusunspots_click()
 string localString1 = "";
  try {
 __main_imgbuttimage.Text = "Sunspot Prediction";
-__main_frmimages.line(__main_frmimages.graphics, 0, 0, 240, 270, System.Drawing.Color.FromArgb(-16777216), Boolean.Parse(("true").ToLower(cul)), Boolean.Parse(("true").ToLower(cul)));
+__main_frmimages.line(__main_frmimages.graphics, 0, 0, 240, 270, System.Drawing.Color.FromArgb(-16777216), true, true);
 __main_frmimages.drawImage(__main_frmimages.graphics, Other.GetBitmapFromString("images\\sunspots.gif"), -3, 20, 237, 220);
 // The chart's x position is 20 pixels plus 10.5 pixels per year since 1995, using the fractional
 // year year + dayOfYear/365. One year past 1995 gives 30.5. The image is 237 pixels wide, so the
@@ -496,9 +496,9 @@ private string __main_mnumoon_click()
  try {
 // The moon flag is kept as the string "true" or "false" and is flipped here. The constellation
 // button is visible only while the flag is false.
-var__main_moon = (!(var__main_moon.ToLower(cul) == ("true").ToLower(cul))).ToString(cul).ToLower(cul);
+var__main_moon = (!(var__main_moon.ToLower(cul) == "true")).ToString(cul).ToLower(cul);
 __main_mnumoon.Checked = Boolean.Parse((var__main_moon).ToLower(cul));
-__main_imgbuttconst.Visible = Boolean.Parse((!(var__main_moon.ToLower(cul) == ("true").ToLower(cul))).ToString(cul).ToLower(cul).ToLower(cul));
+__main_imgbuttconst.Visible = !(var__main_moon.ToLower(cul) == "true");
 return "";
 } catch(Exception __ex__) {
 ShowError(__ex__, "__main_mnumoon_click");
@@ -533,7 +533,7 @@ return "";
 private string __main_buttzodpause_click()
 {
  try {
-__main_timerzod.Enabled = Boolean.Parse(("false").ToLower(cul));
+__main_timerzod.Enabled = false;
 return "";
 } catch(Exception __ex__) {
 ShowError(__ex__, "__main_buttzodpause_click");

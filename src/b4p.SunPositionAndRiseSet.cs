@@ -397,9 +397,9 @@ try
 string __result= "";
 // The timer is stopped while the modal box is open so reminders do not stack, and restarted after
 // it is closed.
-__main_timerreg .Enabled = bool.Parse("false".ToLower(cul));
+__main_timerreg .Enabled = false;
 ((int)MessageBox.Show("Please register Taiyo.\r\n" + "http://www.taiyo-software.example/pocket/taiyo.html" + "", " Unregistered Software", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1)).ToString(cul) ;
-__main_timerreg .Enabled = bool.Parse("true".ToLower(cul));
+__main_timerreg .Enabled = true;
 __result= "";
 return __result;
 }

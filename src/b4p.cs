@@ -240,7 +240,7 @@ namespace Dbasic {
 			try {
 				// The compass timer is stopped first so its ticks do not redraw while the zodiac
 				// chart is shown.
-				this.__main_timercomp.Enabled = System.Boolean.Parse("false".ToLower(cul));
+				this.__main_timercomp.Enabled = false;
 				this.__main_zodiacsuncentered();
 				this.__main_frmzodiac.show();
 				return "";
@@ -267,7 +267,7 @@ namespace Dbasic {
 				// The movement step goes into movdir before the timer starts, so the first tick
 				// already uses it.
 				this.var__main_movdir = "5";
-				this.__main_timerzod.Enabled = System.Boolean.Parse("true".ToLower(cul));
+				this.__main_timerzod.Enabled = true;
 				return "";
 			}
 			catch (System.Exception e) {
