@@ -10,14 +10,6 @@ public partial class b4p {
 
 private string __main_app_start()
 {
-string localString1 = "";
-string localString2 = "";
-string localString3 = "";
-string localString4 = "";
-string localString5 = "";
-string localString6 = "";
-double localDouble1 = 0d, localDouble2 = 0d;
-string localSt = "";
  try {
 htControls.Remove("__main_reg");
 __main_reg = new Registry.Registry();
@@ -112,12 +104,8 @@ htControls.Add("__main_bin", __main_bin);
 if (!CEnhancedObject.htObjectNames.Contains(__main_bin)) CEnhancedObject.htObjectNames.Add(__main_bin, "__main_bin"); 
 // The loop reads exactly 30 images from phases.dat, in order, into ilphases. Their position is the
 // day index used by getmoondata.
-localSt = "0";
-localDouble2 = 29;
-localDouble1 = Double.Parse(localSt, cul);
-for (; localDouble1 <= localDouble2; localDouble1 = Double.Parse(localSt, cul)) {
+for (int phase = 0; phase <= 29; phase++) {
  __main_ilphases.Add(Other.GetBitmapFromString(__main_bin.RetrieveImage()));
-localSt = ((Double.Parse(localSt, cul)) + 1).ToString(cul);
 }
 if (htStreams.Contains("_main_p1")) {
 ((IStream)(htStreams["_main_p1"])).Close();
@@ -139,16 +127,14 @@ return "";
 
 private string __main_getmoondata()
 {
-string localString1 = "";
-string localString2 = "";
  try {
 __main_moonlongitude();
 __main_frmmain.drawImage(__main_frmmain.graphics, Other.GetBitmapFromString("images\\moon.bmp"), 160, 25, 240, 105);
 // The age is truncated to a whole day to index the 30 phase bitmaps, 0 to 29, loaded in app_start.
 // An age of 30 days or more has no image.
 __main_frmmain.drawImage(__main_frmmain.graphics, Other.GetBitmapFromString(__main_ilphases[((int)(Math.Floor((var__main_mage == "" ? 0d : Double.Parse(var__main_mage, cul)))))]), 186, 49);
-__main_frmmain.drawString(__main_frmmain.graphics, (("N1".ToLower(cul)[0] != 'd' ? (var__main_mage == "" ? 0d : Double.Parse(var__main_mage, cul)).ToString(localString1 = ("N1".ToLower(cul)), cul) : (((int)((var__main_mage == "" ? 0d : Double.Parse(var__main_mage, cul)))).ToString(localString1 = ("N1".ToLower(cul)), cul)))) + "d", 7, 192, 37, 400, 400, System.Drawing.Color.FromArgb(-1));
-__main_frmmain.drawString(__main_frmmain.graphics, (("N1".ToLower(cul)[0] != 'd' ? (var__main_ph_moon == "" ? 0d : Double.Parse(var__main_ph_moon, cul)).ToString(localString2 = ("N1".ToLower(cul)), cul) : (((int)((var__main_ph_moon == "" ? 0d : Double.Parse(var__main_ph_moon, cul)))).ToString(localString2 = ("N1".ToLower(cul)), cul)))) + '°'.ToString(cul), 7, 190, 85, 400, 400, System.Drawing.Color.FromArgb(-1));
+__main_frmmain.drawString(__main_frmmain.graphics, ParseNumber(var__main_mage).ToString("n1", cul) + "d", 7, 192, 37, 400, 400, Color.White);
+__main_frmmain.drawString(__main_frmmain.graphics, ParseNumber(var__main_ph_moon).ToString("n1", cul) + "°", 7, 190, 85, 400, 400, Color.White);
 // The age marker moves up 50 pixels over one 29.5-day cycle, from y = 90 at new moon to y = 40 at
 // the end of the cycle.
 __main_frmmain.line(__main_frmmain.graphics, 220, ((int)(((90) - ((var__main_mage == "" ? 0d : Double.Parse(var__main_mage, cul)) * 50 / 29.5)))), 230, ((int)(((90) - ((var__main_mage == "" ? 0d : Double.Parse(var__main_mage, cul)) * 50 / 29.5)))), System.Drawing.Color.FromArgb(-1), false, false);
@@ -178,15 +164,15 @@ return "";
 
 private string __main_gettwilightangle(string var__main_hw)
 {
-string localString1 = "";
-string localString2 = "";
+string twilightHourAngle = "";
+string riseHourAngle = "";
 int _localError1 = 0;
-string localString3 = "";
+string twilightHours = "";
 bool resumeNext = false;
  try {
 if (err__main_gettwilightangle > 0) {
-localString2 = localVars[1];
-localString1 = localVars[0];
+riseHourAngle = localVars[1];
+twilightHourAngle = localVars[0];
 if (err__main_gettwilightangle == 1) {
 err__main_gettwilightangle = 0;
 resumeNext = true;
@@ -195,20 +181,20 @@ resumeNext = true;
 if (!resumeNext) {
 _localError1 = 1;
 // This is the hour angle of sunrise on the geometric horizon, acos(-tan(gb)·tan(dez)), in radians.
-localString2 = (Math.Acos(((0) - (Math.Tan((var__main_gb == "" ? 0d : Double.Parse(var__main_gb, cul))))) * Math.Tan((var__main_dez == "" ? 0d : Double.Parse(var__main_dez, cul))))).ToString(cul);
+riseHourAngle = (Math.Acos(((0) - (Math.Tan(ParseNumber(var__main_gb)))) * Math.Tan(ParseNumber(var__main_dez)))).ToString(cul);
 // This is the hour angle at which the Sun's zenith distance reaches hw degrees. The inputs 96, 102
 // and 108 mean 6, 12 and 18 degrees below the horizon.
-localString1 = (Math.Acos((Math.Cos((var__main_hw == "" ? 0d : Double.Parse(var__main_hw, cul)) / (var__main_rad == "" ? 0d : Double.Parse(var__main_rad, cul))) - Math.Sin((var__main_gb == "" ? 0d : Double.Parse(var__main_gb, cul))) * Math.Sin((var__main_dez == "" ? 0d : Double.Parse(var__main_dez, cul)))) / (Math.Cos((var__main_gb == "" ? 0d : Double.Parse(var__main_gb, cul))) * Math.Cos((var__main_dez == "" ? 0d : Double.Parse(var__main_dez, cul)))))).ToString(cul);
+twilightHourAngle = (Math.Acos((Math.Cos(ParseNumber(var__main_hw) / ParseNumber(var__main_rad)) - Math.Sin(ParseNumber(var__main_gb)) * Math.Sin(ParseNumber(var__main_dez))) / (Math.Cos(ParseNumber(var__main_gb)) * Math.Cos(ParseNumber(var__main_dez))))).ToString(cul);
 // The gap between the two hour angles is scaled by the sidereal-to-solar rate factor, turned into
 // degrees with rad and then into hours by dividing by 15 degrees per hour. For example, a gap of
 // 0.1309 rad × 0.99727 × 57.2958 / 15 gives about 0.4987 h.
-localString3 = ((((localString1 == "" ? 0d : Double.Parse(localString1, cul)) - (localString2 == "" ? 0d : Double.Parse(localString2, cul))) * 0.9972695663 * (var__main_rad == "" ? 0d : Double.Parse(var__main_rad, cul)) / 15)).ToString(cul);
+twilightHours = (((ParseNumber(twilightHourAngle) - ParseNumber(riseHourAngle)) * 0.9972695663 * ParseNumber(var__main_rad) / 15)).ToString(cul);
 // Where the Sun never reaches hw, Acos gives NaN rather than throwing: that takes the error path too.
-if (Double.IsNaN(Double.Parse(localString3, cul))) throw new ArithmeticException("no such twilight");
+if (Double.IsNaN(Double.Parse(twilightHours, cul))) throw new ArithmeticException("no such twilight");
 _localError1 = 0;
 } else {
 // The value "0" means the twilight time could not be computed.
-localString3 = ("0");
+twilightHours = ("0");
 }
 } catch (Exception __ex__) {
 // On an exception the locals are stored in localVars and the method calls itself with the error
@@ -217,13 +203,13 @@ localString3 = ("0");
 if (_localError1 > 0) {
 lastError = __ex__;
 err__main_gettwilightangle = _localError1;
-localVars = new string[] { localString1, localString2 };
+localVars = new string[] { twilightHourAngle, riseHourAngle };
 return __main_gettwilightangle(var__main_hw);
 }
  ShowError(__ex__, "__main_gettwilightangle");
-localString3 = "";
+twilightHours = "";
 }
-return localString3;
+return twilightHours;
 }
 
 private string __main_mnutwilight_click()
@@ -238,28 +224,24 @@ return "";
 
 private string __main_gps2degrees(string var__main_x)
 {
-string localString1 = "";
-string localString2 = "";
-string localString3 = "";
-string localString4 = "";
-string localString5 = "";
-string localString6 = "";
-string localString7 = "";
-string localString8 = "";
+string degrees = "";
+string minutes = "";
+string seconds = "";
+string hundredths = "";
  try {
 // The degree part is worked out on the absolute value and the sign is put back afterwards. For
 // example, 12.5125 gives 12, then 30.75 minutes, 45 seconds and 0 hundredths, which prints as
 // 12°30'45.00".
-localString2 = (Math.Floor((Math.Abs((var__main_x == "" ? 0d : Double.Parse(var__main_x, cul)))))).ToString(cul);
-localString7 = ((Math.Abs((var__main_x == "" ? 0d : Double.Parse(var__main_x, cul))) - (localString2 == "" ? 0d : Double.Parse(localString2, cul))) * 60).ToString(cul);
-localString3 = (((localString7 == "" ? 0d : Double.Parse(localString7, cul)) - Math.Floor((localString7 == "" ? 0d : Double.Parse(localString7, cul)))) * 60).ToString(cul);
-localString4 = (((localString3 == "" ? 0d : Double.Parse(localString3, cul)) - Math.Floor((localString3 == "" ? 0d : Double.Parse(localString3, cul)))) * 100).ToString(cul);
+degrees = Math.Floor(Math.Abs(ParseNumber(var__main_x))).ToString(cul);
+minutes = ((Math.Abs(ParseNumber(var__main_x)) - ParseNumber(degrees)) * 60).ToString(cul);
+seconds = ((ParseNumber(minutes) - Math.Floor(ParseNumber(minutes))) * 60).ToString(cul);
+hundredths = ((ParseNumber(seconds) - Math.Floor(ParseNumber(seconds))) * 100).ToString(cul);
 if ((var__main_x == "" ? 0d : Double.Parse(var__main_x, cul)) < 0) {
-localString2 = ((((0) - (localString2 == "" ? 0d : Double.Parse(localString2, cul))))).ToString(cul);
+degrees = (0 - ParseNumber(degrees)).ToString(cul);
 }
-// The format string "D2" lower-cases to "d2", so each part is cast to int and padded to two
-// digits, and the fractions are truncated rather than rounded.
-return (((("D2".ToLower(cul)[0] != 'd' ? (localString2 == "" ? 0d : Double.Parse(localString2, cul)).ToString(localString1 = ("D2".ToLower(cul)), cul) : (((int)((localString2 == "" ? 0d : Double.Parse(localString2, cul)))).ToString(localString1 = ("D2".ToLower(cul)), cul)))) + '°'.ToString(cul)) + (("D2".ToLower(cul)[0] != 'd' ? (localString7 == "" ? 0d : Double.Parse(localString7, cul)).ToString(localString8 = ("D2".ToLower(cul)), cul) : (((int)((localString7 == "" ? 0d : Double.Parse(localString7, cul)))).ToString(localString8 = ("D2".ToLower(cul)), cul)))) + "'" + (("D2".ToLower(cul)[0] != 'd' ? (localString3 == "" ? 0d : Double.Parse(localString3, cul)).ToString(localString6 = ("D2".ToLower(cul)), cul) : (((int)((localString3 == "" ? 0d : Double.Parse(localString3, cul)))).ToString(localString6 = ("D2".ToLower(cul)), cul)))) + "." + (("D2".ToLower(cul)[0] != 'd' ? (localString4 == "" ? 0d : Double.Parse(localString4, cul)).ToString(localString5 = ("D2".ToLower(cul)), cul) : (((int)((localString4 == "" ? 0d : Double.Parse(localString4, cul)))).ToString(localString5 = ("D2".ToLower(cul)), cul)))) + '"'.ToString(cul));
+// Each part is cast to int and padded to two digits, so the fractions are truncated rather than
+// rounded.
+return ((int)ParseNumber(degrees)).ToString("d2", cul) + "°" + ((int)ParseNumber(minutes)).ToString("d2", cul) + "'" + ((int)ParseNumber(seconds)).ToString("d2", cul) + "." + ((int)ParseNumber(hundredths)).ToString("d2", cul) + "\"";
 } catch(Exception __ex__) {
 ShowError(__ex__, "__main_gps2degrees");
 return "";
@@ -290,10 +272,10 @@ return "";
 
 private string __main_imgbutttwi_click()
 {
-string localString1 = "";
-string localString2 = "";
-string localString3 = "";
-string localString4 = "";
+string riseText = "";
+string setText = "";
+string dayHours = "";
+string twilightHours = "";
 int _localError1 = 0;
 bool resumeNext = false;
  try {
@@ -301,10 +283,10 @@ bool resumeNext = false;
 // the whole calculation block is skipped, and the labels are shown with whatever was built before
 // the failure.
 if (err__main_imgbutttwi_click > 0) {
-localString4 = localVars[3];
-localString3 = localVars[2];
-localString2 = localVars[1];
-localString1 = localVars[0];
+twilightHours = localVars[3];
+dayHours = localVars[2];
+setText = localVars[1];
+riseText = localVars[0];
 if (err__main_imgbutttwi_click == 1) {
 err__main_imgbutttwi_click = 0;
 resumeNext = true;
@@ -316,69 +298,69 @@ __main_pantwilight.Top = 20;
 // If -tan(lat)·tan(dec) is below -1 the Sun never sets, and if it is above 1 it never rises. Acos
 // is called only when the value lies between -1 and 1.
 if (((0) - Math.Tan((var__main_gb == "" ? 0d : Double.Parse(var__main_gb, cul)))) * Math.Tan((var__main_dez == "" ? 0d : Double.Parse(var__main_dez, cul))) < -1) {
-localString1 += ("Day hours: 24\r\n");
-localString2 += ("Night hours: 0\r\n");
+riseText += ("Day hours: 24\r\n");
+setText += ("Night hours: 0\r\n");
 } else if (((((0) - Math.Tan((var__main_gb == "" ? 0d : Double.Parse(var__main_gb, cul)))) * Math.Tan((var__main_dez == "" ? 0d : Double.Parse(var__main_dez, cul))))) > 1) {
-localString1 += ("Day hours: 0\r\n");
-localString2 += ("Night hours: 24\r\n");
+riseText += ("Day hours: 0\r\n");
+setText += ("Night hours: 24\r\n");
 } else {
 // The day length is twice the sunrise hour angle in degrees divided by 15. For example, an angle
 // of 90° gives 12 h.
-localString3 = ((2 * Math.Acos(((0) - Math.Tan((var__main_gb == "" ? 0d : Double.Parse(var__main_gb, cul)))) * Math.Tan((var__main_dez == "" ? 0d : Double.Parse(var__main_dez, cul)))) * (var__main_rad == "" ? 0d : Double.Parse(var__main_rad, cul))) / 15).ToString(cul);
-localString1 += ("Day hours: " + __main_hours2hhmmlong(localString3) + "\r\n");
-localString2 += ("Night hours: " + __main_hours2hhmmlong(((((24) - (localString3 == "" ? 0d : Double.Parse(localString3, cul)))).ToString(cul))) + "\r\n");
+dayHours = ((2 * Math.Acos(((0) - Math.Tan(ParseNumber(var__main_gb))) * Math.Tan(ParseNumber(var__main_dez))) * ParseNumber(var__main_rad)) / 15).ToString(cul);
+riseText += ("Day hours: " + __main_hours2hhmmlong(dayHours) + "\r\n");
+setText += ("Night hours: " + __main_hours2hhmmlong(((((24) - ParseNumber(dayHours))).ToString(cul))) + "\r\n");
 }
 // A set value of "0" is taken to mean no rise or set today, so the twilight rows are skipped and
 // the panel is shown at once.
 if (!(LCompareEqual(var__main_set, "0"))) {
-localString1 += ("Rise: " + __main_hours2hhmm(var__main_rise) + "\r\n\r\n");
-localString2 += ("Set: " + __main_hours2hhmm(var__main_set) + "\r\n\r\n");
+riseText += ("Rise: " + __main_hours2hhmm(var__main_rise) + "\r\n\r\n");
+setText += ("Set: " + __main_hours2hhmm(var__main_set) + "\r\n\r\n");
 } else {
-localString1 += ("no rise");
-localString2 += ("no set");
+riseText += ("no rise");
+setText += ("no set");
 __main_imgbuttduration.Text = "no twilight";
 __main_pantwilight.Visible = true;
-__main_labrise.Text = localString1;
-__main_labset.Text = localString2;
+__main_labrise.Text = riseText;
+__main_labset.Text = setText;
 return "";
 }
 // The error flag is raised only for the twilight section, so a failure here resumes through the
 // path above instead of showing an error.
 _localError1 = 1;
-localString1 += ("Twilight Begin\r\n");
-localString2 += ("Twilight End\r\n");
+riseText += ("Twilight Begin\r\n");
+setText += ("Twilight End\r\n");
 // Twilight begins this many hours before rise and ends the same amount after set, on the
 // assumption that the morning and evening are symmetric.
-localString4 = __main_gettwilightangle("96");
-if (!(LCompareEqual(localString4, "0"))) {
-localString1 += ("Civil: " + __main_hours2hhmm((((var__main_rise == "" ? 0d : Double.Parse(var__main_rise, cul)) - (localString4 == "" ? 0d : Double.Parse(localString4, cul)))).ToString(cul)) + "\r\n");
-localString2 += ("Civil: " + __main_hours2hhmm((((var__main_set == "" ? 0d : Double.Parse(var__main_set, cul)) + (localString4 == "" ? 0d : Double.Parse(localString4, cul)))).ToString(cul)) + "\r\n");
+twilightHours = __main_gettwilightangle("96");
+if (!(LCompareEqual(twilightHours, "0"))) {
+riseText += ("Civil: " + __main_hours2hhmm(((ParseNumber(var__main_rise) - ParseNumber(twilightHours))).ToString(cul)) + "\r\n");
+setText += ("Civil: " + __main_hours2hhmm(((ParseNumber(var__main_set) + ParseNumber(twilightHours))).ToString(cul)) + "\r\n");
 } else {
-localString1 += ("Civil: -\r\n");
-localString2 += ("Civil: -\r\n");
+riseText += ("Civil: -\r\n");
+setText += ("Civil: -\r\n");
 }
-localString4 = __main_gettwilightangle("102");
-if (!(LCompareEqual(localString4, "0"))) {
-localString1 += ("Nautical: " + __main_hours2hhmm((((var__main_rise == "" ? 0d : Double.Parse(var__main_rise, cul)) - (localString4 == "" ? 0d : Double.Parse(localString4, cul)))).ToString(cul)) + "\r\n");
-localString2 += ("Nautical: " + __main_hours2hhmm((((var__main_set == "" ? 0d : Double.Parse(var__main_set, cul)) + (localString4 == "" ? 0d : Double.Parse(localString4, cul)))).ToString(cul)) + "\r\n");
+twilightHours = __main_gettwilightangle("102");
+if (!(LCompareEqual(twilightHours, "0"))) {
+riseText += ("Nautical: " + __main_hours2hhmm(((ParseNumber(var__main_rise) - ParseNumber(twilightHours))).ToString(cul)) + "\r\n");
+setText += ("Nautical: " + __main_hours2hhmm(((ParseNumber(var__main_set) + ParseNumber(twilightHours))).ToString(cul)) + "\r\n");
 } else {
-localString1 += ("Nautical: -\r\n");
-localString2 += ("Nautical: -\r\n");
+riseText += ("Nautical: -\r\n");
+setText += ("Nautical: -\r\n");
 }
-localString4 = __main_gettwilightangle("108");
-if (!(LCompareEqual(localString4, "0"))) {
-localString1 += ("Astronomical: " + __main_hours2hhmm((((var__main_rise == "" ? 0d : Double.Parse(var__main_rise, cul)) - (localString4 == "" ? 0d : Double.Parse(localString4, cul)))).ToString(cul)) + "\r\n");
-localString2 += ("Astronomical: " + __main_hours2hhmm((((var__main_set == "" ? 0d : Double.Parse(var__main_set, cul)) + (localString4 == "" ? 0d : Double.Parse(localString4, cul)))).ToString(cul)) + "\r\n");
+twilightHours = __main_gettwilightangle("108");
+if (!(LCompareEqual(twilightHours, "0"))) {
+riseText += ("Astronomical: " + __main_hours2hhmm(((ParseNumber(var__main_rise) - ParseNumber(twilightHours))).ToString(cul)) + "\r\n");
+setText += ("Astronomical: " + __main_hours2hhmm(((ParseNumber(var__main_set) + ParseNumber(twilightHours))).ToString(cul)) + "\r\n");
 } else {
-localString1 += ("Astronomical: -\r\n");
-localString2 += ("Astronomical: -\r\n");
+riseText += ("Astronomical: -\r\n");
+setText += ("Astronomical: -\r\n");
 }
-// At this point localString4 holds the last computed value, which is the astronomical twilight.
+// At this point twilightHours holds the last computed value, which is the astronomical twilight.
 // The duration label therefore shows that value, and "0" when astronomical twilight is absent.
-__main_imgbuttduration.Text = "Twilight duration: " + __main_hours2hhmmlong(localString4);
+__main_imgbuttduration.Text = "Twilight duration: " + __main_hours2hhmmlong(twilightHours);
 }
-__main_labrise.Text = localString1;
-__main_labset.Text = localString2;
+__main_labrise.Text = riseText;
+__main_labset.Text = setText;
 __main_pantwilight.Visible = true;
 _localError1 = 0;
 return "";
@@ -386,7 +368,7 @@ return "";
 if (_localError1 > 0) {
 lastError = __ex__;
 err__main_imgbutttwi_click = _localError1;
-localVars = new string[] { localString1, localString2, localString3, localString4 };
+localVars = new string[] { riseText, setText, dayHours, twilightHours };
 return __main_imgbutttwi_click();
 }
  ShowError(__ex__, "__main_imgbutttwi_click");
@@ -446,7 +428,7 @@ return "";
 
 private string __main_mnusunspots_click()
 {
-string localString1 = "";
+string markerX = "";
  try {
 __main_imgbuttimage.Text = "Sunspot Prediction";
 __main_frmimages.line(__main_frmimages.graphics, 0, 0, 240, 270, System.Drawing.Color.FromArgb(-16777216), true, true);
@@ -454,11 +436,11 @@ __main_frmimages.drawImage(__main_frmimages.graphics, Other.GetBitmapFromString(
 // The chart's x position is 20 pixels plus 10.5 pixels per year since 1995, using the fractional
 // year year + dayOfYear/365. One year past 1995 gives 30.5. The image is 237 pixels wide, so the
 // marker moves off the chart once it passes the image's right edge.
-localString1 = ((20 + ((((new DateTime(((long)(DateTime.Now.Ticks))).Year + new DateTime(((long)(DateTime.Now.Ticks))).DayOfYear / 365d)) - 1995) * 10.5))).ToString(cul);
-__main_frmimages.line(__main_frmimages.graphics, ((int)((localString1 == "" ? 0d : Double.Parse(localString1, cul)))), 187, ((int)((localString1 == "" ? 0d : Double.Parse(localString1, cul)))), 60, System.Drawing.Color.FromArgb(-256), false, false);
+markerX = (20 + (DateTime.Now.Year + DateTime.Now.DayOfYear / 365d - 1995) * 10.5).ToString(cul);
+__main_frmimages.line(__main_frmimages.graphics, (int)ParseNumber(markerX), 187, (int)ParseNumber(markerX), 60, Color.Yellow, false, false);
 // The label sits 18 pixels to the left of the marker, and the fractional year is rounded to two
 // decimals.
-__main_frmimages.drawString(__main_frmimages.graphics, Math.Round(((new DateTime(((long)(DateTime.Now.Ticks))).Year + new DateTime(((long)(DateTime.Now.Ticks))).DayOfYear / 365d)), 2).ToString(cul), 8, ((int)(((localString1 == "" ? 0d : Double.Parse(localString1, cul)) - 18))), 48, 400, 400, System.Drawing.Color.FromArgb(-256));
+__main_frmimages.drawString(__main_frmimages.graphics, Math.Round(DateTime.Now.Year + DateTime.Now.DayOfYear / 365d, 2).ToString(cul), 8, (int)(ParseNumber(markerX) - 18), 48, 400, 400, Color.Yellow);
 __main_frmimages.show();
 return "";
 } catch(Exception __ex__) {
