@@ -11,21 +11,21 @@ namespace Dbasic
     {
         private string __main_ecliptic2equatormoon(string var__main_elg, string var__main_ebg)
         {
-            string str = "";
-            string str2 = "";
-            string str3 = "";
+            string xComponent = "";
+            string yComponent = "";
+            string zComponent = "";
             try
             {
                 // Turns ecliptic longitude elg and latitude ebg into rectangular components by
                 // rotating through var__main_ep. The right ascension goes through __main_atnq to
                 // get the quadrant.
-                str3 = (Math.Cos(ParseNumber(var__main_ebg)) * Math.Cos(ParseNumber(var__main_elg))).ToString(cul);
-                str = (Math.Cos(ParseNumber(var__main_ebg)) * Math.Sin(ParseNumber(var__main_elg)) * Math.Cos(ParseNumber(var__main_ep)) - Math.Sin(ParseNumber(var__main_ebg)) * Math.Sin(ParseNumber(var__main_ep))).ToString(cul);
-                str2 = (Math.Cos(ParseNumber(var__main_ebg)) * Math.Sin(ParseNumber(var__main_elg)) * Math.Sin(ParseNumber(var__main_ep)) + Math.Sin(ParseNumber(var__main_ebg)) * Math.Cos(ParseNumber(var__main_ep))).ToString(cul);
-                this.var__main_m_raz = this.__main_atnq(str, str3);
+                xComponent = (Math.Cos(ParseNumber(var__main_ebg)) * Math.Cos(ParseNumber(var__main_elg))).ToString(cul);
+                yComponent = (Math.Cos(ParseNumber(var__main_ebg)) * Math.Sin(ParseNumber(var__main_elg)) * Math.Cos(ParseNumber(var__main_ep)) - Math.Sin(ParseNumber(var__main_ebg)) * Math.Sin(ParseNumber(var__main_ep))).ToString(cul);
+                zComponent = (Math.Cos(ParseNumber(var__main_ebg)) * Math.Sin(ParseNumber(var__main_elg)) * Math.Sin(ParseNumber(var__main_ep)) + Math.Sin(ParseNumber(var__main_ebg)) * Math.Cos(ParseNumber(var__main_ep))).ToString(cul);
+                this.var__main_m_raz = this.__main_atnq(yComponent, xComponent);
                 // Atan of z over the horizontal length keeps the declination between -π/2 and π/2.
                 // The results go to fields and the method returns "".
-                this.var__main_m_dez = Math.Atan(ParseNumber(str2) / Math.Sqrt((ParseNumber(str3) * ParseNumber(str3)) + (ParseNumber(str) * ParseNumber(str)))).ToString(cul);
+                this.var__main_m_dez = Math.Atan(ParseNumber(zComponent) / Math.Sqrt((ParseNumber(xComponent) * ParseNumber(xComponent)) + (ParseNumber(yComponent) * ParseNumber(yComponent)))).ToString(cul);
                 return "";
             }
             catch (Exception exception)
@@ -74,8 +74,8 @@ namespace Dbasic
         {
             try
             {
-                this.__main_frmspace.BackColor = Color.FromArgb((int) Math.Round((double) this.__main_frmspace.BackColor.ToArgb()));
-                bool flag = false;
+                this.__main_frmspace.BackColor = Color.FromArgb(this.__main_frmspace.BackColor.ToArgb());
+                bool shown = false;
                 string var__main_space = this.var__main_space;
                 // Runs at most twice. An empty selection falls back to "0" (solar wind) on the
                 // second pass. Any other value outside "0".."4" leaves the loop without drawing or
@@ -90,7 +90,7 @@ namespace Dbasic
                         }
                         this.__main_frmspace.line(this.__main_frmspace.graphics, 0, 0, 60, 60, Color.FromArgb(-16777216), true, true);
                         this.__main_imgbuttspace.Text = "Solar Wind";
-                        flag = true;
+                        shown = true;
                     }
                     else if (var__main_space == "1")
                     {
@@ -99,7 +99,7 @@ namespace Dbasic
                             this.__main_frmspace.drawImage(this.__main_frmspace.graphics, this.Other.GetBitmapFromString("sunspots.gif"), 10, 20, 230, 240);
                         }
                         this.__main_imgbuttspace.Text = "Sun Spots";
-                        flag = true;
+                        shown = true;
                     }
                     else if (var__main_space == "2")
                     {
@@ -108,7 +108,7 @@ namespace Dbasic
                             this.__main_frmspace.drawImage(this.__main_frmspace.graphics, this.Other.GetBitmapFromString("photosphere.gif"), 0, 0, 240, 240);
                         }
                         this.__main_imgbuttspace.Text = "Sun Photosphere (UV)";
-                        flag = true;
+                        shown = true;
                     }
                     else if (var__main_space == "3")
                     {
@@ -117,7 +117,7 @@ namespace Dbasic
                             this.__main_frmspace.drawImage(this.__main_frmspace.graphics, this.Other.GetBitmapFromString("aurora-n.gif"), 10, 20);
                         }
                         this.__main_imgbuttspace.Text = "Auroral Activity NH";
-                        flag = true;
+                        shown = true;
                     }
                     else if (var__main_space == "4")
                     {
@@ -126,9 +126,9 @@ namespace Dbasic
                             this.__main_frmspace.drawImage(this.__main_frmspace.graphics, this.Other.GetBitmapFromString("aurora-s.gif"), 10, 20);
                         }
                         this.__main_imgbuttspace.Text = "Auroral Activity SH";
-                        flag = true;
+                        shown = true;
                     }
-                    if (flag || (var__main_space != ""))
+                    if (shown || (var__main_space != ""))
                     {
                         break;
                     }
@@ -230,9 +230,9 @@ namespace Dbasic
                     this.__main_panelmove("158", "270", "1");
                     return "";
                 }
-                // Day of year plus the fraction of the day elapsed: 8.64E+11 ticks make one day
-                // and 3.6E+10 ticks one hour, so 18:00 on day 32 gives 32 + 18/24 = 32.75.
-                dayNumber = (new DateTime((long) (double) DateTime.Now.Ticks).DayOfYear + (((DateTime.Now.Ticks % 8.64E+11) / 3.6E+10) / 24.0)).ToString(cul);
+                // Day of year plus the fraction of the day elapsed, so 18:00 on day 32 gives
+                // 32 + 18/24 = 32.75.
+                dayNumber = (DateTime.Now.DayOfYear + (double)(DateTime.Now.Ticks % TimeSpan.TicksPerDay) / TimeSpan.TicksPerHour / 24.0).ToString(cul);
                 // The result is in hours, which is why the display multiplies it by 60 and labels
                 // it in minutes.
                 eot = ((0.0 - (0.170869921174742 * Math.Sin((0.0336997028793971 * ParseNumber(dayNumber)) + 0.465419984181394))) - (0.129890681040717 * Math.Sin((0.0178674832556871 * ParseNumber(dayNumber)) - 0.167936777524864))).ToString(cul);
@@ -255,7 +255,7 @@ namespace Dbasic
                 text = text + Environment.NewLine + "Current Hour Angle: " + this.__main_hours2hhmmlong((ParseNumber(this.var__main_ha) / 15.0).ToString(cul)) + " (" + Math.Round(ParseNumber(this.var__main_ha), 2).ToString(cul) + "°" + ")";
 
                 this.__main_labriseset.Text = text;
-                this.__main_panelmove("270", "158", ((double)(-1.0)).ToString(cul));
+                this.__main_panelmove("270", "158", "-1");
                 return "";
             }
             catch (Exception exception)
@@ -330,9 +330,9 @@ namespace Dbasic
             {
                 // Columns 2, 3 and 4 of the first table style fill longitude, latitude and zt, all
                 // from the currently selected row.
-                this.__main_txtlong.Text = (string) this.__main_tblcity.GetCell(this.__main_tblcity.TableStyles[0].GridColumnStyles[2].MappingName, (int) Math.Round((double) this.__main_tblcity.CurrentCell.RowNumber), true);
-                this.__main_txtlat.Text = (string) this.__main_tblcity.GetCell(this.__main_tblcity.TableStyles[0].GridColumnStyles[3].MappingName, (int) Math.Round((double) this.__main_tblcity.CurrentCell.RowNumber), true);
-                this.__main_txtzt.Text = (string) this.__main_tblcity.GetCell(this.__main_tblcity.TableStyles[0].GridColumnStyles[4].MappingName, (int) Math.Round((double) this.__main_tblcity.CurrentCell.RowNumber), true);
+                this.__main_txtlong.Text = this.__main_tblcity.GetCell(this.__main_tblcity.TableStyles[0].GridColumnStyles[2].MappingName, this.__main_tblcity.CurrentCell.RowNumber, true);
+                this.__main_txtlat.Text = this.__main_tblcity.GetCell(this.__main_tblcity.TableStyles[0].GridColumnStyles[3].MappingName, this.__main_tblcity.CurrentCell.RowNumber, true);
+                this.__main_txtzt.Text = this.__main_tblcity.GetCell(this.__main_tblcity.TableStyles[0].GridColumnStyles[4].MappingName, this.__main_tblcity.CurrentCell.RowNumber, true);
                 return "";
             }
             catch (Exception exception)
@@ -351,16 +351,16 @@ namespace Dbasic
         {
             try
             {
-                string str = Math.Atan(ParseNumber(var__main_x) / ParseNumber(var__main_y)).ToString(cul);
+                string angle = Math.Atan(ParseNumber(var__main_x) / ParseNumber(var__main_y)).ToString(cul);
                 if (ParseNumber(var__main_y) < 0.0)
                 {
-                    str = (ParseNumber(str) + ParseNumber(this.var__main_pi)).ToString(cul);
+                    angle = (ParseNumber(angle) + ParseNumber(this.var__main_pi)).ToString(cul);
                 }
                 if (ParseNumber(var__main_y) > 0.0 && ParseNumber(var__main_x) < 0.0)
                 {
-                    str = (ParseNumber(str) + ParseNumber(this.var__main_pi2)).ToString(cul);
+                    angle = (ParseNumber(angle) + ParseNumber(this.var__main_pi2)).ToString(cul);
                 }
-                return str;
+                return angle;
             }
             catch (Exception exception)
             {
@@ -385,13 +385,10 @@ namespace Dbasic
                 writer.WriteLine(this.var__main_zt);
                 writer.WriteLine(this.var__main_lastcity);
                 writer.WriteLine(this.var__main_geo_alt);
-                string str = "1";
-                double num = 20.0;
                 // Runs for i = 1 to 20 inclusive, writing 20 "0" lines after the five values.
-                for (double i = Convert.ToDouble(str, cul); i <= num; i += 1.0)
+                for (int i = 1; i <= 20; i++)
                 {
                     writer.WriteLine("0");
-                    str = (i + 1.0).ToString(cul);
                 }
                 if (this.htStreams.Contains("_main_c1"))
                 {
@@ -414,12 +411,9 @@ namespace Dbasic
             {
                 // Hours are floored and minutes truncated, not rounded, so 2.999 gives 02h59m.
                 // Floor also applies to negatives: -1.5 gives -02h30m.
-                string str = Math.Floor(ParseNumber(var__main_x)).ToString(cul);
-                string str2 = ((ParseNumber(var__main_x) - ParseNumber(str)) * 60.0).ToString(cul);
-                string str3 = ((int) ParseNumber(str)).ToString("d2", cul);
-                string str4 = ((int) ParseNumber(str2)).ToString("d2", cul);
-                string text = str3 + "h" + str4 + "m";
-                return text;
+                string hours = Math.Floor(ParseNumber(var__main_x)).ToString(cul);
+                string minutes = ((ParseNumber(var__main_x) - ParseNumber(hours)) * 60.0).ToString(cul);
+                return ((int) ParseNumber(hours)).ToString("d2", cul) + "h" + ((int) ParseNumber(minutes)).ToString("d2", cul) + "m";
             }
             catch (Exception exception)
             {
@@ -433,7 +427,7 @@ namespace Dbasic
             try
             {
                 // Recomputes the seasons for the current calendar year.
-                this.var__main_curyy = new DateTime((long) (double) DateTime.Now.Ticks).Year.ToString(cul);
+                this.var__main_curyy = DateTime.Now.Year.ToString(cul);
                 this.__main_computeseasons(this.var__main_curyy);
                 return "";
             }
@@ -451,11 +445,11 @@ namespace Dbasic
                 // Forms rectangular horizon components from r, d and var__main_gb. Azimuth takes
                 // its quadrant from __main_atnq, and the altitude from Atan stays between -π/2 and
                 // π/2.
-                string str = (-Math.Cos(ParseNumber(var__main_d)) * Math.Sin(ParseNumber(var__main_sl) - ParseNumber(var__main_r))).ToString(cul);
-                string str2 = ((Math.Sin(ParseNumber(var__main_d)) * Math.Cos(ParseNumber(var__main_gb))) - ((Math.Cos(ParseNumber(var__main_d)) * Math.Cos(ParseNumber(var__main_sl) - ParseNumber(var__main_r))) * Math.Sin(ParseNumber(var__main_gb)))).ToString(cul);
-                string str3 = ((Math.Sin(ParseNumber(var__main_d)) * Math.Sin(ParseNumber(var__main_gb))) + ((Math.Cos(ParseNumber(var__main_d)) * Math.Cos(ParseNumber(var__main_sl) - ParseNumber(var__main_r))) * Math.Cos(ParseNumber(var__main_gb)))).ToString(cul);
-                this.var__main_az = this.__main_atnq(str, str2);
-                this.var__main_ho = Math.Atan(ParseNumber(str3) / Math.Sqrt((ParseNumber(str) * ParseNumber(str)) + (ParseNumber(str2) * ParseNumber(str2)))).ToString(cul);
+                string xComponent = (-Math.Cos(ParseNumber(var__main_d)) * Math.Sin(ParseNumber(var__main_sl) - ParseNumber(var__main_r))).ToString(cul);
+                string yComponent = ((Math.Sin(ParseNumber(var__main_d)) * Math.Cos(ParseNumber(var__main_gb))) - ((Math.Cos(ParseNumber(var__main_d)) * Math.Cos(ParseNumber(var__main_sl) - ParseNumber(var__main_r))) * Math.Sin(ParseNumber(var__main_gb)))).ToString(cul);
+                string zComponent = ((Math.Sin(ParseNumber(var__main_d)) * Math.Sin(ParseNumber(var__main_gb))) + ((Math.Cos(ParseNumber(var__main_d)) * Math.Cos(ParseNumber(var__main_sl) - ParseNumber(var__main_r))) * Math.Cos(ParseNumber(var__main_gb)))).ToString(cul);
+                this.var__main_az = this.__main_atnq(xComponent, yComponent);
+                this.var__main_ho = Math.Atan(ParseNumber(zComponent) / Math.Sqrt((ParseNumber(xComponent) * ParseNumber(xComponent)) + (ParseNumber(yComponent) * ParseNumber(yComponent)))).ToString(cul);
                 return "";
             }
             catch (Exception exception)
@@ -485,10 +479,8 @@ namespace Dbasic
         {
             try
             {
-                string str = ((int) MessageBox.Show("Sure to close Taiyo?", " Confirmation", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1)).ToString(cul);
-                // "7" is DialogResult.No cast to int. Setting cancelClose keeps the main form
-                // open.
-                if (str == "7")
+                // Setting cancelClose keeps the main form open.
+                if (MessageBox.Show("Sure to close Taiyo?", " Confirmation", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.No)
                 {
                     this.__main_frmmain.cancelClose = true;
                     return "";
@@ -521,17 +513,15 @@ namespace Dbasic
                 // The compass timer is held off during the slide so its ticks don't run inside the
                 // DoEvents calls. It is switched back on only after the loop finishes.
                 this.__main_timercomp.Enabled = false;
-                string str = var__main_von;
-                double num = ParseNumber(var__main_di);
-                double num2 = ParseNumber(var__main_nach);
+                double step = ParseNumber(var__main_di);
+                double end = ParseNumber(var__main_nach);
                 // The sign of di picks the direction: a positive step counts up to nach, a
                 // negative one counts down. di must be nonzero, or the loop never ends when von is
                 // at or above nach.
-                for (double i = Convert.ToDouble(str, cul); num > 0.0 ? (i <= num2) : (i >= num2); i += num)
+                for (double top = ParseNumber(var__main_von); step > 0.0 ? (top <= end) : (top >= end); top += step)
                 {
                     Application.DoEvents();
-                    this.__main_panriseset.Top = (int) ParseNumber(str);
-                    str = (i + num).ToString(cul);
+                    this.__main_panriseset.Top = (int) top;
                 }
                 this.__main_timercomp.Enabled = true;
                 return "";
