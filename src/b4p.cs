@@ -283,28 +283,28 @@ namespace Dbasic {
 		private string __main_zodiacsuncentered() {
 
 			try {
-				string s1 = "";
-				string s2 = "";
-				string l1 = "";
-				string l3 = "";
+				string earthX = "";
+				string earthY = "";
+				string sunX = "";
+				string sunY = "";
 				// This is the angle l_sun + π/2 − 12°. The 12° is turned into radians by dividing
 				// by rad, which gives about 0.2094.
-				string altsun = this.__main_pai((ParseNumber(this.var__main_l_sun) + ParseNumber(this.var__main_pi) / 2d - 12d / ParseNumber(this.var__main_rad)).ToString(cul));
+				string earthAngle = this.__main_pai((ParseNumber(this.var__main_l_sun) + ParseNumber(this.var__main_pi) / 2d - 12d / ParseNumber(this.var__main_rad)).ToString(cul));
 
 				this.__main_frmzodiac.drawImage(this.__main_frmzodiac.graphics, this.Other.GetBitmapFromString(@"images\zodiac.gif"), 0, 15, 240, 255);
-				// (l1, s2) lies on a circle of radius 56 about (121,136). With altsun = 0 that
-				// point is (121,192).
-				l1 = (121d + System.Math.Sin(ParseNumber(altsun)) * 56d).ToString(cul);
-				s2 = (136d + System.Math.Cos(ParseNumber(altsun)) * 56d).ToString(cul);
-				this.__main_frmzodiac.circle(this.__main_frmzodiac.graphics, (int)ParseNumber(l1), (int)ParseNumber(s2), 4, System.Drawing.Color.FromArgb(-16711681), true);
-				// The line runs 155 px from the first point in the opposite direction. With altsun
-				// = 0 it ends at (121,37).
-				l3 = (ParseNumber(l1) - System.Math.Sin(ParseNumber(altsun)) * 155d).ToString(cul);
-				s1 = (ParseNumber(s2) - System.Math.Cos(ParseNumber(altsun)) * 155d).ToString(cul);
+				// The Earth lies on a circle of radius 56 about (121,136). With earthAngle = 0 it is
+				// at (121,192).
+				earthX = (121d + System.Math.Sin(ParseNumber(earthAngle)) * 56d).ToString(cul);
+				earthY = (136d + System.Math.Cos(ParseNumber(earthAngle)) * 56d).ToString(cul);
+				this.__main_frmzodiac.circle(this.__main_frmzodiac.graphics, (int)ParseNumber(earthX), (int)ParseNumber(earthY), 4, System.Drawing.Color.Cyan, true);
+				// The line runs 155 px from the Earth through the Sun, to where the Sun is seen. With
+				// earthAngle = 0 it ends at (121,37).
+				sunX = (ParseNumber(earthX) - System.Math.Sin(ParseNumber(earthAngle)) * 155d).ToString(cul);
+				sunY = (ParseNumber(earthY) - System.Math.Cos(ParseNumber(earthAngle)) * 155d).ToString(cul);
 				// The line colour is taken from the chart bitmap at (121,140), so the line matches
 				// the image instead of using a fixed colour.
-				this.__main_frmzodiac.line(this.__main_frmzodiac.graphics, (int)ParseNumber(l1), (int)ParseNumber(s2), (int)ParseNumber(l3), (int)ParseNumber(s1), System.Drawing.Color.FromArgb(this.__main_frmzodiac.bitmap.GetPixel(121, 140).ToArgb()), false, false);
-				this.__main_frmzodiac.circle(this.__main_frmzodiac.graphics, (int)ParseNumber(l3), (int)ParseNumber(s1), 4, System.Drawing.Color.FromArgb(-256), true);
+				this.__main_frmzodiac.line(this.__main_frmzodiac.graphics, (int)ParseNumber(earthX), (int)ParseNumber(earthY), (int)ParseNumber(sunX), (int)ParseNumber(sunY), System.Drawing.Color.FromArgb(this.__main_frmzodiac.bitmap.GetPixel(121, 140).ToArgb()), false, false);
+				this.__main_frmzodiac.circle(this.__main_frmzodiac.graphics, (int)ParseNumber(sunX), (int)ParseNumber(sunY), 4, System.Drawing.Color.Yellow, true);
 				// The ecliptic longitude is turned into degrees, mapped to an index, and used to
 				// read column 0 of cs. The index must lie within 0–12.
 				string constellation = ((string[,])this.var__main_cs)[(int)System.Double.Parse(this.__main_getconstellation((ParseNumber(this.var__main_l_sun) * ParseNumber(this.var__main_rad)).ToString(cul)), cul), 0];
