@@ -22,7 +22,7 @@ namespace  Dbasic
 		{
 			const string functionName = "__main_degreetimemmss";
 			string var__main_hrs = "";
-			string var__main_min = "";
+			string var__main_wholehours = "";
 			string var__main_sec = "";
 			string var__main_e = "";
 			string var__main_f = "";
@@ -34,10 +34,10 @@ namespace  Dbasic
 				// hour of time is 15 degrees. For example, 0.0291 rad is about 1.667 degrees,
 				// which is 0.111 h.
 				var__main_hrs = (((var__main_x == "" ? 0d : double.Parse(var__main_x, cul)) * (var__main_rad == "" ? 0d : double.Parse(var__main_rad, cul))) / 15d).ToString(cul);
-				// Despite its name, var__main_min holds whole hours here. Only the fractional part
-				// goes on into minutes, so any whole hours are dropped from the text.
-				var__main_min = System.Math.Floor(double.Parse(var__main_hrs, cul)).ToString(cul);
-				var__main_f = ((double.Parse(var__main_hrs, cul) - double.Parse(var__main_min, cul)) * 60d).ToString(cul);
+				// Only the fractional part of the hours goes on into minutes, so any whole hours are
+				// dropped from the text.
+				var__main_wholehours = System.Math.Floor(double.Parse(var__main_hrs, cul)).ToString(cul);
+				var__main_f = ((double.Parse(var__main_hrs, cul) - double.Parse(var__main_wholehours, cul)) * 60d).ToString(cul);
 				var__main_sec = ((double.Parse(var__main_f, cul) - System.Math.Floor(double.Parse(var__main_f, cul))) * 60d).ToString(cul);
 				// var__main_g is the fractional second. It is added back after the seconds are
 				// truncated to two digits, so the result keeps one decimal place.
@@ -50,8 +50,7 @@ namespace  Dbasic
 				string var__main_D2 = var__main_h[0] == 'd' ? ((int)double.Parse(var__main_sec, cul)).ToString(var__main_h, cul) : double.Parse(var__main_sec, cul).ToString(var__main_h, cul);
 				// Builds text such as "8m19.0s" from minutes and seconds. A value of 1 hour or
 				// more still shows only the minutes and seconds left over past the whole hours.
-				string functionReturnValue = (var__main_D1 + "m" + (double.Parse(var__main_D2, cul) + System.Math.Round(double.Parse(var__main_g, cul), 1)).ToString(cul) + "s");
-				return functionReturnValue;
+				return var__main_D1 + "m" + (double.Parse(var__main_D2, cul) + System.Math.Round(double.Parse(var__main_g, cul), 1)).ToString(cul) + "s";
 			}
 			catch (System.Exception __err)
 			{
@@ -77,12 +76,9 @@ namespace  Dbasic
 				// previous markers.
 				__main_frmsunearth.drawImage(__main_frmsunearth.graphics, Other.GetBitmapFromString("images\\worldmap.bmp"), 0, 20, 240, 140);
 				__main_frmsunearth.drawImage(__main_frmsunearth.graphics, Other.GetBitmapFromString("images\\starbkg.bmp"), 0, 160, 240, 252);
-				System.DateTime x = System.DateTime.Now;
-				long y = x.Ticks;
-				
 				// The tick count is passed as text and parsed again in __main_juliandate. The sun
 				// and moon positions below depend on the globals it sets, so it must run first.
-				__main_juliandate(y.ToString(cul));
+				__main_juliandate(System.DateTime.Now.Ticks.ToString(cul));
 				__main_sunposition();
 				var__main_x = (double.Parse(__main_objectlongitude(var__main_raz), cul) * (var__main_rad == "" ? 0d : double.Parse(var__main_rad, cul))).ToString(cul);
 				var__main_y = (double.Parse(var__main_x, cul) * (0.6667d)).ToString(cul);
@@ -160,8 +156,7 @@ namespace  Dbasic
 				var__main_x = (240d - (0.6667d) * (var__main_m_raz == "" ? 0d : double.Parse(var__main_m_raz, cul)) * (var__main_rad == "" ? 0d : double.Parse(var__main_rad, cul))).ToString(cul);
 				var__main_a = (206d - (0.6571428571428571d) * (var__main_m_dez == "" ? 0d : double.Parse(var__main_m_dez, cul)) * (var__main_rad == "" ? 0d : double.Parse(var__main_rad, cul))).ToString(cul);
 				__main_frmsunearth.circle(__main_frmsunearth.graphics, (int)double.Parse(var__main_x, cul), (int)double.Parse(var__main_a, cul), 4, System.Drawing.Color.FromArgb(-1), true);
-				string functionReturnValue = "";
-				return functionReturnValue;
+				return "";
 			}
 			catch (System.Exception __err)
 			{
@@ -209,8 +204,7 @@ namespace  Dbasic
 				// hours (÷15).
 				var__main_x = __main_hrs((24d - (var__main_ha == "" ? 0d : double.Parse(var__main_ha, cul)) / (15d)).ToString(cul));
 				__main_imgbuttnexttransit.Text = __main_hours2hhmmss(var__main_x);
-				string functionReturnValue = "";
-				return functionReturnValue;
+				return "";
 			}
 			catch (System.Exception __err)
 			{
@@ -305,8 +299,7 @@ namespace  Dbasic
 				 // Declination is taken as atan(z/√(x²+y²)) rather than asin. This avoids domain
 				 // errors when rounding pushes |z| slightly past 1.
 				 var__main_dez = (System.Math.Atan(double.Parse(var__main_b, cul) / System.Math.Sqrt(double.Parse(var__main_c, cul) * double.Parse(var__main_c, cul) + double.Parse(var__main_a, cul) * double.Parse(var__main_a, cul)))).ToString(cul);
-				string functionReturnValue = "";
-				return functionReturnValue;
+				return "";
 			}
 			catch (System.Exception __err)
 			{
@@ -332,8 +325,7 @@ namespace  Dbasic
 				// before it is scaled to degrees.
 				var__main_eraz = ((double.Parse(__main_pai(((var__main_st == "" ? 0d : double.Parse(var__main_st, cul)) - double.Parse(__main_atnq(var__main_c, var__main_a1), cul)).ToString(cul)), cul) * (var__main_rad == "" ? 0d : double.Parse(var__main_rad, cul)))).ToString(cul);
 				var__main_edez = ((System.Math.Atan(double.Parse(var__main_b, cul) / System.Math.Sqrt(double.Parse(var__main_c, cul) * double.Parse(var__main_c, cul) + double.Parse(var__main_a1, cul) * double.Parse(var__main_a1, cul))) * (var__main_rad == "" ? 0d : double.Parse(var__main_rad, cul)))).ToString(cul);
-				string functionReturnValue = "";
-				return functionReturnValue;
+				return "";
 			}
 			catch (System.Exception __err)
 			{
@@ -345,7 +337,6 @@ namespace  Dbasic
 		private string __main_hours2hhmmss(string var__main_x)
 		{
 			const string functionName = "__main_hours2hhmmss";
-			string functionReturnValue = "";
 			try
 			{
 				// The format text is lower-cased except HH, giving "HH:mm:ss" in 24-hour form.
@@ -355,8 +346,7 @@ namespace  Dbasic
 				// throw, and the catch then returns "".
 				var__main_x = (((var__main_x == "" ? 0d : double.Parse(var__main_x, cul)) * 3.6e+10d).ToString(cul));
 				var__main_x = (this.Other.DateTimeParse(var__main_x, timeFormat) % 8.64e+11d).ToString(cul);
-				functionReturnValue = (new System.DateTime((long)(double.Parse(var__main_x, cul))).ToString(timeFormat, cul));
-				return functionReturnValue;
+				return new System.DateTime((long)double.Parse(var__main_x, cul)).ToString(timeFormat, cul);
 			}
 			catch (System.Exception __err)
 			{
