@@ -10,10 +10,9 @@ private string __main_juliandate (string var__main_x)
 {
 try
 {
-string __result= "";
 string var__main_sidr = "";
-string temp = "";
-string temp1 = "";
+string midnightJd = "";
+string midnightCenturies = "";
 // Local clock time minus zone and daylight offsets is UT, times 15 converts hours to degrees.
 var__main_sidr = __main_ang  (
 (  ( new DateTime( (long)(ParseNumber(
@@ -30,15 +29,15 @@ var__main_jd = ( ParseNumber(   var__main_x ) / 864000000000d +
 var__main_t = ( ( ParseNumber(   var__main_jd ) - 2451545 + 0.00074074) /
 36525).ToString(cul);
 // Julian date at the preceding 0h UT, used for the sidereal time at midnight.
-temp = (   Math.Floor( ParseNumber(  var__main_jd ) - 0.5 ) + 0.5).ToString(cul);
-temp1 = ( ( ParseNumber(   temp ) - 2451545 ) / 36525).ToString(cul);
+midnightJd = (   Math.Floor( ParseNumber(  var__main_jd ) - 0.5 ) + 0.5).ToString(cul);
+midnightCenturies = ( ( ParseNumber(   midnightJd ) - 2451545 ) / 36525).ToString(cul);
 var__main_ep = ( ( 23.4392911 - 0.0130041 * ParseNumber( var__main_t ) -
 0.000000163888 * ParseNumber( var__main_t ) * ParseNumber( var__main_t ) + 0.000000503611
 * ParseNumber( var__main_t ) * ParseNumber( var__main_t ) * ParseNumber( var__main_t
 ) ) / ParseNumber( var__main_rad ) ).ToString(cul);
-var__main_sl = ( 100.46061837 + 36000.770053608 * ParseNumber( temp1 ) +
-0.000387933 * ParseNumber( temp1 ) * ParseNumber( temp1 ) - ParseNumber( temp1 ) *
-ParseNumber( temp1 ) * ParseNumber( temp1 ) / 38710000).ToString(cul);
+var__main_sl = ( 100.46061837 + 36000.770053608 * ParseNumber( midnightCenturies ) +
+0.000387933 * ParseNumber( midnightCenturies ) * ParseNumber( midnightCenturies ) - ParseNumber( midnightCenturies ) *
+ParseNumber( midnightCenturies ) * ParseNumber( midnightCenturies ) / 38710000).ToString(cul);
 // Adds elapsed UT scaled by the sidereal/solar rate 1.00273790935 to midnight sidereal time.
 var__main_sl = __main_ang  ((ParseNumber( var__main_sl ) +
 ParseNumber( var__main_sidr ) * 1.00273790935).ToString(cul));
@@ -46,8 +45,7 @@ ParseNumber( var__main_sidr ) * 1.00273790935).ToString(cul));
 var__main_sl = __main_pai  ( (ParseNumber(   var__main_sl ) / ParseNumber(
 var__main_rad ) + ParseNumber( var__main_gl )).ToString(cul));
 
-__result= "";
-return __result;
+return "";
 }
 catch (Exception ee)
 {
@@ -59,13 +57,11 @@ private string __main_mnuseasons_click ()
 {
 try
 {
-string __result= "";
 // Seasons are computed for the current calendar year before the form is shown.
-var__main_curyy = new DateTime( (long)(DateTime.Now.Ticks) ) . Year.ToString(cul);
+var__main_curyy = DateTime.Now.Year.ToString(cul);
 __main_computeseasons(var__main_curyy);
 __main_frmseasons .show();
-__result= "";
-return __result;
+return "";
 }
 catch (Exception ee)
 {
@@ -77,49 +73,18 @@ private string __main_degreera (string var__main_x)
 {
 try
 {
-string __result= "";
-string tmp="";
-string fmt="";
-string tmpA="";
-string tmpB="";
-string tmpC="";
-string tmpD="";
+string hours="";
+string wholeHours="";
+string minutes="";
+string seconds="";
 // Right ascension in degrees divided by 15 gives hours; 37.5 degrees gives 02h30m00s before the
 // 59.9999 scaling.
-tmp = ( ParseNumber( var__main_x ) / 15).ToString(cul);
-tmpB = Math.Floor( ParseNumber( tmp ) ).ToString(cul);
+hours = ( ParseNumber( var__main_x ) / 15).ToString(cul);
+wholeHours = Math.Floor( ParseNumber( hours ) ).ToString(cul);
 // 59.9999 instead of 60 keeps a fraction just under 1 from rounding up to 60 minutes or seconds.
-tmpD = ( ( ParseNumber( tmp ) - ParseNumber( tmpB ) ) * 59.9999).ToString(cul);
-tmpC = ( ( ParseNumber( tmpD ) - Math.Floor(ParseNumber( tmpD ) ) ) * 59.9999 ).ToString(cul);
-fmt="D2".ToLower(cul);
-if (fmt[0] != 'd')
-{
-tmpA = ParseNumber( tmpB ).ToString(fmt, cul);
-}
-else
-{
-tmpA = ( (int) ParseNumber( tmpB )).ToString(fmt, cul);
-}
-fmt="D2".ToLower(cul);
-if (fmt[0] != 'd')
-{
-tmpB = Math.Floor(ParseNumber( tmpD )).ToString(fmt, cul);
-}
-else
-{
-tmpB = ( (int) Math.Floor(ParseNumber( tmpD ))).ToString(fmt, cul);
-}
-fmt="D2".ToLower(cul);
-if (fmt[0] != 'd')
-{
-tmpC = Math.Floor(ParseNumber( tmpC )).ToString(fmt, cul);
-}
-else
-{
-tmpC = ( (int) Math.Floor(ParseNumber( tmpC ))).ToString(fmt, cul);
-}
-__result = tmpA + "h" + tmpB + "m" + tmpC + "s" ;
-return __result;
+minutes = ( ( ParseNumber( hours ) - ParseNumber( wholeHours ) ) * 59.9999).ToString(cul);
+seconds = ( ( ParseNumber( minutes ) - Math.Floor(ParseNumber( minutes ) ) ) * 59.9999 ).ToString(cul);
+return ( (int) ParseNumber( wholeHours )).ToString("d2", cul) + "h" + ( (int) Math.Floor(ParseNumber( minutes ))).ToString("d2", cul) + "m" + ( (int) Math.Floor(ParseNumber( seconds ))).ToString("d2", cul) + "s";
 }
 catch (Exception ee)
 {
@@ -131,11 +96,9 @@ private string __main_pai (string var__main_x)
 {
 try
 {
-string __result= "";
 // Floored modulo into 0..var__main_pi2, which also maps negative inputs to a positive angle.
-__result = (ParseNumber(   var__main_x ) - Math.Floor( ParseNumber(
+return (ParseNumber(   var__main_x ) - Math.Floor( ParseNumber(
 var__main_x ) / ParseNumber( var__main_pi2 ) ) * ParseNumber( var__main_pi2 )).ToString(cul);
-return __result;
 }
 catch (Exception ee)
 {
@@ -164,41 +127,16 @@ private string __main_hours2hhmm (string var__main_x)
 {
 try
 {
-string __result= "";
-string fmt="";
-string tmpA="";
-string tmpB="";
-string tmpC="";
-string tmpD="";
+string wholeHours="";
+string minutes="";
 // Normalises hours before splitting into whole hours and minutes.
 var__main_x = __main_hrs  ( var__main_x );
-tmpA = Math.Floor( ParseNumber(   var__main_x ) ).ToString(cul);
+wholeHours = Math.Floor( ParseNumber(   var__main_x ) ).ToString(cul);
 // Fraction is rounded to two decimals first, so minutes move in steps near 0.6; 6.5 hours gives
 // "06:29".
-tmpC = ( Math.Round( ParseNumber(   var__main_x ) - ParseNumber(   tmpA ), 2
+minutes = ( Math.Round( ParseNumber(   var__main_x ) - ParseNumber(   wholeHours ), 2
 ) * 59.99).ToString(cul);
-fmt="D2".ToLower(cul);
-if (fmt[0] != 'd')
-{
-tmpD = ParseNumber( tmpA ).ToString(fmt, cul);
-}
-else
-{
-tmpD = ( (int) ParseNumber( tmpA )).ToString(fmt, cul);
-}
-tmpD += ":";
-fmt="D2".ToLower(cul);
-if (fmt[0] != 'd')
-{
-tmpB = ParseNumber( tmpC ).ToString(fmt, cul);
-}
-else
-{
-tmpB = ( (int) ParseNumber( tmpC )).ToString(fmt, cul);
-}
-tmpD += tmpB;
-__result = tmpD;
-return __result;
+return ( (int) ParseNumber( wholeHours )).ToString("d2", cul) + ":" + ( (int) ParseNumber( minutes )).ToString("d2", cul);
 }
 catch (Exception ee)
 {
@@ -210,7 +148,6 @@ private string __main_sunriseset (string var__main_rs)
 {
 try
 {
-string __result= "";
 string var__main_x= "";
 string var__main_y= "";
 string var__main_i= "";
@@ -223,19 +160,19 @@ string var__main_val2= "";
 string var__main_ha= "";
 string var__main_t1= "";
 string var__main_zag= "";
-double var2;
+double passes;
 // Truncates now to the start of the current day in ticks, since 864000000000 ticks make one day;
 // the loop then starts from local noon (y = 0.5).
 var__main_x = Math.Floor( DateTime .Now.Ticks - DateTime .Now.Ticks% 864000000000d
 ).ToString(cul);
 var__main_y = "0.5";
 var__main_i = "1";
-var2 = 3;
+passes = 3;
 // Three passes refine the event time: each pass recomputes the sun at the current estimate and
 // moves y by the remaining hour-angle difference as a fraction of a day.
 for (;;)
 {
-if (Double.Parse( var__main_i, cul ) > var2) break;
+if (Double.Parse( var__main_i, cul ) > passes) break;
 __main_juliandate(( ParseNumber(   var__main_x ) + ParseNumber(
 var__main_y ) * 864000000000d).ToString(cul));
 __main_sunposition ();
@@ -259,8 +196,7 @@ if (Math.Abs( ParseNumber(   var__main_val2 )) > 0.99)
 var__main_rise = "0";
 var__main_set = "0";
 
-__result= "--:--";
-return __result;
+return "--:--";
 }
 // The product is degrees because var__main_rad converts radians to degrees; var__main_rs is -1 for
 // rise and 1 for set, so rise takes the negative hour angle.
@@ -293,9 +229,8 @@ if (LCompareEqual  (var__main_rs, "1"))
 var__main_set = __main_hrs  ( ( ParseNumber(   var__main_y ) * 24d).ToString(cul));
 }
 
-__result= __main_hours2hhmm  ( __main_hrs  ( ( ParseNumber(   var__main_y
+return __main_hours2hhmm  ( __main_hrs  ( ( ParseNumber(   var__main_y
 ) * 24d).ToString(cul)));
-return __result;
 }
 catch (Exception ee)
 {
@@ -307,12 +242,10 @@ private string __main_timerephem_tick ()
 {
 try
 {
-string __result= "";
 __main_juliandate(DateTime .Now.Ticks.ToString(cul));
 __main_sunposition ();
 __main_showephemerides ();
-__result= "";
-return __result;
+return "";
 }
 catch (Exception ee)
 {
@@ -324,7 +257,6 @@ private string __main_sunposition ()
 {
 try
 {
-string __result= "";
 string var__main_t= "";
 string var__main_zyx= "";
 var__main_t = ( ( ParseNumber(   var__main_jd ) - 2451545 + 0.00074074) /
@@ -381,8 +313,7 @@ var__main_sd = ( 31.9876667 / ParseNumber( var__main_r_sun )).ToString(cul);
 // Apparent magnitude, brightening as the distance shrinks; -26.74 at exactly 1 AU.
 var__main_mv = ( -26.74 + 5 * Math.Log10( ParseNumber(   var__main_r_sun ) * ParseNumber( var__main_r_sun ))).ToString(cul);
 
-__result= "";
-return __result;
+return "";
 }
 catch (Exception ee)
 {
