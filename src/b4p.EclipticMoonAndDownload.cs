@@ -23,7 +23,6 @@ using System.Drawing;
 		string var__main_g = "";
 		string var__main_i = "";
 		string var__main_m = "";
-		string functionReturnValue = ""; 
 		try { 
 			var__main_e = Math.Floor(Convert.ToDouble((Convert.ToDouble(var__main_y == "" ? 0 : double.Parse(var__main_y, cul)) / 100), cul)).ToString(cul);
 			// g is y mod 19, written as y - 19*floor(y/19) because every value is held as a string
@@ -51,20 +50,16 @@ using System.Drawing;
 				var__main_c = "4";
 			}
 			if ((LCompareEqual(var__main_d,"3"))) {
-				functionReturnValue = "March " + var__main_c;
-				return functionReturnValue;
+				return "March " + var__main_c;
 			}
 			if ((LCompareEqual(var__main_d,"4"))) {
-				functionReturnValue = "April " + var__main_c;
-				return functionReturnValue;
+				return "April " + var__main_c;
 			}
-			functionReturnValue = "";
-			return functionReturnValue;
+			return "";
 }		catch (Exception __ex__) { 
 			ShowError(__ex__,"__main_dateofeaster");
 		};
-		functionReturnValue = "";
-return functionReturnValue;
+		return "";
 }
   
     
@@ -108,9 +103,7 @@ return functionReturnValue;
 }		catch (Exception __ex__) { 
 			ShowError(__ex__,"__main_draweclipticchart");
 		};
-		string functionReturnValue = ""; 
-		functionReturnValue = "";
-return functionReturnValue;
+		return "";
 }
   
     
@@ -119,7 +112,6 @@ return functionReturnValue;
     /// it in zt.
     /// </summary>
     private string __main_gettimezone() {
-		string functionReturnValue = ""; 
 		try { 
 			// The Replace calls only lower-case M, S and T; "zzz" is unchanged.
 			timeFormat = "zzz".Replace("M", "m").Replace("S", "s").Replace("T", "t");
@@ -127,13 +119,11 @@ return functionReturnValue;
 			// timeFormat is shared state; it is put back to "HH:mm:ss" so later time formatting is
 			// not left on the offset format.
 			timeFormat = "HH:mm:ss".Replace("M", "m").Replace("S", "s").Replace("T", "t");
-			functionReturnValue = var__main_zt;
-			return functionReturnValue;
+			return var__main_zt;
 }		catch (Exception __ex__) { 
 			ShowError(__ex__,"__main_gettimezone");
 		};
-		functionReturnValue = "";
-return functionReturnValue;
+		return "";
 }
   
     
@@ -194,20 +184,17 @@ return functionReturnValue;
     /// position, then drawing, because each step reads the values the previous one set.
     /// </summary>
     private string __main_butteclstop_click() {
-		string functionReturnValue = ""; 
 		try { 
 			__main_imgbutteclhead.Text = "Position on Ecliptic";
 			__main_timerecl.Enabled = false;
 			__main_juliandate(DateTime.Now.Ticks.ToString(cul));
 			__main_sunposition();
 			__main_draweclipticchart();
-			functionReturnValue = "";
-			return functionReturnValue;
+			return "";
 }		catch (Exception __ex__) { 
 			ShowError(__ex__,"__main_butteclstop_click");
 		};
-		functionReturnValue = "";
-return functionReturnValue;
+		return "";
 }
   
     
@@ -265,7 +252,6 @@ return functionReturnValue;
     private string __main_getimage(string var__main_u, string var__main_f) {
 		string var__main_r = "";
 		int _ls_index=0;
-		string functionReturnValue = ""; 
 		try { 
 			// This branch runs only on the re-entry made from the catch block; err is reset so a
 			// later call starts a fresh download.
@@ -276,13 +262,11 @@ return functionReturnValue;
 					err__main_getimage=0;
 					Cursor.Current = Cursors.Default;
 					MessageBox.Show("Data unavailable or Error or Device is offline.", " Taiyo", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1).ToString(cul);
-					functionReturnValue = "";
-					return functionReturnValue;
+					return "";
 				}
 				if (err__main_getimage==2) {
 					err__main_getimage=0;
-					functionReturnValue = "";
-					return functionReturnValue;
+					return "";
 				}
 			}
 			_ls_index=1; 
@@ -339,8 +323,7 @@ return functionReturnValue;
 				GC.Collect();
 			}
 			__main_response.Close();
-			functionReturnValue = "";
-			return functionReturnValue;
+			return "";
 }		catch (Exception __ex__) {
 			// _ls_index is 0 only before the download begins; errors there go to ShowError instead
 			// of the retry path.
@@ -356,15 +339,13 @@ return functionReturnValue;
 				lastError = __ex__;
 				err__main_getimage=_ls_index;
 				localVars = new String[]{var__main_r};
-				functionReturnValue=__main_getimage(var__main_u, var__main_f);
-				return functionReturnValue;
+				return __main_getimage(var__main_u, var__main_f);
 			}
 			else {
 				ShowError(__ex__,"__main_getimage");
 			}
 		};
-		functionReturnValue = "";
-return functionReturnValue;
+		return "";
 }
   
     
@@ -401,18 +382,15 @@ return functionReturnValue;
   
     
     private string __main_imgbuttnext_click() {
-		string functionReturnValue = ""; 
 		try { 
 			// space cycles through 0..4 and wraps from 4 back to 0.
 			var__main_space = Convert.ToDouble((Convert.ToDouble(var__main_space == "" ? 0 : double.Parse(var__main_space, cul)) + 1) % 5).ToString(cul);
 			__main_showsaved();
-			functionReturnValue = "";
-			return functionReturnValue;
+			return "";
 }		catch (Exception __ex__) { 
 			ShowError(__ex__,"__main_imgbuttnext_click");
 		};
-		functionReturnValue = "";
-return functionReturnValue;
+		return "";
 }
   
     
