@@ -7,7 +7,6 @@ namespace Dbasic
 	{
 		private string __main_odometer()
 		{
-			string functionReturn = "";
 			string needleAngle = "";
 			string numberFormat = "";
 			try
@@ -31,34 +30,30 @@ namespace Dbasic
 				// need an integer, hence the cast branch.
 				numberFormat = "N2".ToLower(cul);
 				__main_frmmain.drawString(__main_frmmain.graphics, (numberFormat[0] != 'd') ? ((var__main_speed == "") ? 0 : double.Parse(var__main_speed, cul)).ToString(numberFormat, cul) : ((int)((var__main_speed == "") ? 0 : double.Parse(var__main_speed, cul))).ToString(numberFormat, cul), 7F, 30, 71, 400, 400, Color.FromArgb(-1));
-				functionReturn = "";
-				return functionReturn;
+				return "";
 			}
 			catch (Exception Err)
 			{
 				ShowError(Err, "__main_odometer");
 			}
-			return functionReturn;
+			return "";
 		}
 		private string __main_ni_click()
 		{
-			string functionReturn = "";
 
 			try
 			{
 				__main_frmmain.show();
-				functionReturn = "";
-				return functionReturn;
+				return "";
 			}
 			catch (Exception Err)
 			{
 				ShowError(Err, "__main_ni_click");
 			}
-			return functionReturn;
+			return "";
 		}
 		private string __main_mnuodometer_click()
 		{
-			string functionReturn = "";
 
 			try
 			{
@@ -66,19 +61,17 @@ namespace Dbasic
 				// other than "true" counts as false and turns into "true".
 				var__main_odom = (!(var__main_odom.ToLower(cul) == "true")).ToString(cul).ToLower(cul);
 				__main_mnuodometer.Checked = bool.Parse(var__main_odom.ToLower(cul));
-				functionReturn = "";
-				return functionReturn;
+				return "";
 			}
 			catch (Exception Err)
 			{
 				ShowError(Err, "__main_mnuodometer_click");
 			}
-			return functionReturn;
+			return "";
 		}
 
 		private string __main_computeseasons(string var__main_yy)
 		{
-			string functionReturn = "";
 			string textColumn = "";
 			string imageColumn = "";
 			string left = "";
@@ -129,63 +122,59 @@ namespace Dbasic
 				// in a fifth slot at y 209.
 				__main_frmseasons.drawImage(__main_frmseasons.graphics, Other.GetBitmapFromString("images\\5.gif"), (int)((left == "") ? 0 : double.Parse(left, cul)), (int)((top == "") ? 0 : double.Parse(top, cul)), (int)(((left == "") ? 0 : double.Parse(left, cul)) + 32), (int)(((top == "") ? 0 : double.Parse(top, cul)) + 32));
 				__main_frmseasons.drawString(__main_frmseasons.graphics, "Date of Easter:\r\n" + __main_dateofeaster(var__main_yy) + ", " + var__main_yy, 8F, (int)(((left == "") ? 0 : double.Parse(left, cul)) + 40), (int)(((top == "") ? 0 : double.Parse(top, cul)) - 2), 400, 400, Color.FromArgb(-1));
-				functionReturn = "";
-				return functionReturn;
+				return "";
 			}
 			catch (Exception Err)
 			{
 				ShowError(Err, "__main_computeseasons");
 			}
-			return functionReturn;
+			return "";
 		}
 		private string __main_objectlongitude(string var__main_ra)
 		{
-			string functionReturn = "";
+			string longitude = "";
 
 			try
 			{
 				// The angle is sl minus ra minus gl, normalised by pai and then negated.
-				functionReturn = __main_pai((((var__main_sl == "") ? 0 : double.Parse(var__main_sl, cul)) - ((var__main_ra == "") ? 0 : double.Parse(var__main_ra, cul)) - ((var__main_gl == "") ? 0 : double.Parse(var__main_gl, cul))).ToString(cul));
-				functionReturn = (0 - ((functionReturn == "") ? 0 : double.Parse(functionReturn, cul))).ToString(cul);
+				longitude = __main_pai((ParseNumber(var__main_sl) - ParseNumber(var__main_ra) - ParseNumber(var__main_gl)).ToString(cul));
+				longitude = (0 - ParseNumber(longitude)).ToString(cul);
 
 				// These two steps fold the result into the range -pi to +pi using pi2, so for
 				// example 4 radians becomes 4 - 2pi, about -2.28.
-				if (((functionReturn == "") ? 0 : double.Parse(functionReturn, cul)) > ((var__main_pi == "") ? 0 : double.Parse(var__main_pi, cul)))
+				if (ParseNumber(longitude) > ParseNumber(var__main_pi))
 				{
-					functionReturn = (((functionReturn == "") ? 0 : double.Parse(functionReturn, cul)) - ((var__main_pi2 == "") ? 0 : double.Parse(var__main_pi2, cul))).ToString(cul);
+					longitude = (ParseNumber(longitude) - ParseNumber(var__main_pi2)).ToString(cul);
 				}
-				if (((functionReturn == "") ? 0 : double.Parse(functionReturn, cul)) < 0 - ((var__main_pi == "") ? 0 : double.Parse(var__main_pi, cul)))
+				if (ParseNumber(longitude) < 0 - ParseNumber(var__main_pi))
 				{
-					functionReturn = (((functionReturn == "") ? 0 : double.Parse(functionReturn, cul)) + ((var__main_pi2 == "") ? 0 : double.Parse(var__main_pi2, cul))).ToString(cul);
+					longitude = (ParseNumber(longitude) + ParseNumber(var__main_pi2)).ToString(cul);
 				}
-				return functionReturn;
+				return longitude;
 			}
 			catch (Exception Err)
 			{
 				ShowError(Err, "__main_objectlongitude");
-				functionReturn = "";
+				longitude = "";
 			}
-			return functionReturn;
+			return longitude;
 		}
 		private string __main_imgbutttwiclose_click()
 		{
-			string functionReturn = "";
 
 			try
 			{
 				((Control)__main_pantwilight).Visible = false;
-				functionReturn = "";
-				return functionReturn;
+				return "";
 			}
 			catch (Exception Err)
 			{
 				ShowError(Err, "__main_imgbutttwiclose_click");
 			}
-			return functionReturn;
+			return "";
 		}
 		private string __main_buttnext_click()
 		{
-			string functionReturn = "";
 
 			try
 			{
@@ -193,18 +182,16 @@ namespace Dbasic
 				// year counts as 0 and becomes 1.
 				var__main_curyy = (((var__main_curyy == "") ? 0 : double.Parse(var__main_curyy, cul)) + 1).ToString(cul);
 				__main_computeseasons(var__main_curyy);
-				functionReturn = "";
-				return functionReturn;
+				return "";
 			}
 			catch (Exception Err)
 			{
 				ShowError(Err, "__main_buttnext_click");
 			}
-			return functionReturn;
+			return "";
 		}
 		private string __main_mnusundata_click()
 		{
-			string functionReturn = "";
 
 			try
 			{
@@ -232,18 +219,16 @@ namespace Dbasic
 				__main_lstephem.Items.Add(" Age: 4.57 billion (milliard) years");
 
 				__main_frmephem.show();
-				functionReturn = "";
-				return functionReturn;
+				return "";
 			}
 			catch (Exception Err)
 			{
 				ShowError(Err, "__main_mnusundata_click");
 			}
-			return functionReturn;
+			return "";
 		}
 		private string __main_changefont()
 		{
-			string functionReturn = "";
 			string index = "";
 			string controlName = "";
 			double lastIndex = 0;
@@ -283,18 +268,16 @@ namespace Dbasic
 					}
 					index = (((index == "") ? 0 : double.Parse(index, cul)) + 1).ToString(cul);
 				}
-				functionReturn = "";
-				return functionReturn;
+				return "";
 			}
 			catch (Exception Err)
 			{
 				ShowError(Err, "__main_changefont");
 			}
-			return functionReturn;
+			return "";
 		}
 		private string __main_imgbuttes_click()
 		{
-			string functionReturn = "";
 
 			try
 			{
@@ -319,51 +302,45 @@ namespace Dbasic
 				}
 
 				__main_frmjahreszeit.show();
-				functionReturn = "";
-				return functionReturn;
+				return "";
 			}
 			catch (Exception Err)
 			{
 				ShowError(Err, "__main_imgbuttes_click");
 			}
-			return functionReturn;
+			return "";
 		}
 		private string __main_ang(string var__main_x)
 		{
-			string functionReturn = "";
 
 			try
 			{
 				// This reduces x into [0, 360) with a floored modulus, so negative inputs wrap
 				// upward: -30 gives 330, where the % operator would give -30.
-				functionReturn = (((var__main_x == "") ? 0 : double.Parse(var__main_x, cul)) - System.Math.Floor((double)(((var__main_x == "") ? 0 : double.Parse(var__main_x, cul)) / 360)) * 360.0D).ToString(cul);
-				return functionReturn;
+				return (ParseNumber(var__main_x) - System.Math.Floor(ParseNumber(var__main_x) / 360) * 360.0D).ToString(cul);
 			}
 			catch (Exception Err)
 			{
 				ShowError(Err, "__main_ang");
 			}
-			return functionReturn;
+			return "";
 		}
 		private string __main_hrs(string var__main_x)
 		{
-			string functionReturn = "";
 
 			try
 			{
 				// This is the same floored wrap into [0, 24): 25.5 gives 1.5 and -1 gives 23.
-				functionReturn = (((var__main_x == "") ? 0 : double.Parse(var__main_x, cul)) - System.Math.Floor((double)(((var__main_x == "") ? 0 : double.Parse(var__main_x, cul)) / 24)) * 24.0D).ToString(cul);
-				return functionReturn;
+				return (ParseNumber(var__main_x) - System.Math.Floor(ParseNumber(var__main_x) / 24) * 24.0D).ToString(cul);
 			}
 			catch (Exception Err)
 			{
 				ShowError(Err, "__main_hrs");
 			}
-			return functionReturn;
+			return "";
 		}
 		private string __main_azimuthmoon(string var__main_r, string var__main_d)
 		{
-			string functionReturn = "";
 			string yComponent = "";
 			string zComponent = "";
 			string xComponent = "";
@@ -382,17 +359,16 @@ namespace Dbasic
 				// Altitude is atan(z / sqrt(x² + y²)), which stays within ±90°; if x and y are
 				// both zero, z/0 becomes ±Infinity and atan gives ±pi/2.
 				var__main_m_ho = System.Math.Atan(((zComponent == "") ? 0 : double.Parse(zComponent, cul)) / System.Math.Sqrt(((xComponent == "") ? 0 : double.Parse(xComponent, cul)) * ((xComponent == "") ? 0 : double.Parse(xComponent, cul)) + ((yComponent == "") ? 0 : double.Parse(yComponent, cul)) * ((yComponent == "") ? 0 : double.Parse(yComponent, cul)))).ToString(cul);
-				return functionReturn;
+				return "";
 			}
 			catch (Exception Err)
 			{
 				ShowError(Err, "__main_azimuthmoon");
 			}
-			return functionReturn;
+			return "";
 		}
 		private string __main_equinoxsolstice(string var__main_jj)
 		{
-			string functionReturn = "";
 			string millennia = "";
 			string julianDay = "";
 			string year = "";
@@ -446,34 +422,30 @@ namespace Dbasic
 				((string[,])var__main_est)[4, 4] = "Summer solstice: ";
 				((string[,])var__main_est)[4, 5] = "4.gif";
 				((string[,])var__main_est)[4, 6] = "2.gif";
-				functionReturn = "";
-				return functionReturn;
+				return "";
 			}
 			catch (Exception Err)
 			{
 				ShowError(Err, "__main_equinoxsolstice");
 			}
-			return functionReturn;
+			return "";
 		}
 		private string __main_butteclhalt_click()
 		{
-			string functionReturn = "";
 
 			try
 			{
 				__main_timerecl.Enabled = false;
-				functionReturn = "";
-				return functionReturn;
+				return "";
 			}
 			catch (Exception Err)
 			{
 				ShowError(Err, "__main_butteclhalt_click");
 			}
-			return functionReturn;
+			return "";
 		}
 		private string __main_imgbuttprev_click()
 		{
-			string functionReturn = "";
 
 			try
 			{
@@ -484,18 +456,16 @@ namespace Dbasic
 					var__main_space = "0";
 				}
 				__main_showsaved();
-				functionReturn = "";
-				return functionReturn;
+				return "";
 			}
 			catch (Exception Err)
 			{
 				ShowError(Err, "__main_imgbuttprev_click");
 			}
-			return functionReturn;
+			return "";
 		}
 		private string __main_mnuecliptic_click()
 		{
-			string functionReturn = "";
 
 			try
 			{
@@ -503,14 +473,13 @@ namespace Dbasic
 				__main_timercomp.Enabled = false;
 				__main_draweclipticchart();
 				__main_frmecliptic.show();
-				functionReturn = "";
-				return functionReturn;
+				return "";
 			}
 			catch (Exception Err)
 			{
 				ShowError(Err, "__main_mnuecliptic_click");
 			}
-			return functionReturn;
+			return "";
 		}
 	}
 }
