@@ -13,8 +13,9 @@ using Xunit;
 
 namespace Taiyo.Tests {
 	/// <summary>
-	/// One test a job of shared/JOBS.md, through the program as it joins itself. The placeholder
-	/// images are plain colours, each its own, so the drawing surface shows which one was drawn.
+	/// One test for each thing the program does, through the program as it joins itself. The
+	/// placeholder images are plain colours, each its own, so the drawing surface shows which one
+	/// was drawn.
 	/// </summary>
 	public class JobTests {
 		private static readonly CultureInfo Invariant = CultureInfo.InvariantCulture;

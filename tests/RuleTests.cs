@@ -14,7 +14,7 @@ namespace Taiyo.Tests {
 	}
 
 	/// <summary>
-	/// The rules the jobs rest on, run as the program runs its subs: through htSubs, in Tokyo
+	/// The rules the program rests on, run as the program runs its subs: through htSubs, in Tokyo
 	/// (time zone 9).
 	/// </summary>
 	public class RuleTests : IClassFixture<TokyoFixture> {
