@@ -107,22 +107,6 @@ namespace Dbasic {
 	}
 
 	/// <summary>
-	/// An exponent: a number times it is that number raised to it, so 10d * new DDouble(x) is
-	/// 10 to the power x.
-	/// </summary>
-	public struct DDouble {
-		private readonly double exponent;
-
-		public DDouble(double exponent) {
-			this.exponent = exponent;
-		}
-
-		public static double operator *(double number, DDouble power) {
-			return Math.Pow(number, power.exponent);
-		}
-	}
-
-	/// <summary>
 	/// The type of b4p.numbersCompare; the program calls none of its members.
 	/// </summary>
 	public class CCompareNumbers {

@@ -289,7 +289,7 @@ if (ParseNumber( var__main_l_sun ) < 0)
 var__main_l_sun = ( ParseNumber( var__main_l_sun ) + ParseNumber( var__main_pi2 )).ToString(cul);
 }
 var__main_zyx = "0";
-// Series for log10 of the distance in AU; it is scaled by 10 and passed to DDouble below.
+// Series for log10 of the distance in AU; 10 to its power below is the distance.
 var__main_r_sun = ( ( 0.007256 - 0.0000002 * ParseNumber( var__main_t )) *
 Math.Sin(( 359.991 * ParseNumber( var__main_t ) + 267.54) / ParseNumber( var__main_rad ))).ToString(cul);
 var__main_r_sun = ( ParseNumber( var__main_r_sun ) + 0.000091 * Math.Sin((
@@ -303,7 +303,7 @@ var__main_r_sun = ( ParseNumber( var__main_r_sun ) + 0.000007 * Math.Sin((
 450.4 * ParseNumber( var__main_t ) + 254) / ParseNumber( var__main_rad ))).ToString(cul);
 var__main_r_sun = ( ParseNumber( var__main_r_sun ) + 0.000007 * Math.Sin((
 329.6 * ParseNumber( var__main_t ) + 156) / ParseNumber( var__main_rad ))).ToString(cul);
-var__main_r_sun = ( 10d * new DDouble( ParseNumber(   var__main_r_sun ))).ToString(cul);
+var__main_r_sun = Math.Pow( 10d, ParseNumber(   var__main_r_sun )).ToString(cul);
 var__main_x_sun = ( ParseNumber(   var__main_r_sun ) * Math.Cos(ParseNumber( var__main_l_sun ))).ToString(cul);
 var__main_y_sun = ( ParseNumber(   var__main_r_sun ) * Math.Sin(ParseNumber( var__main_l_sun )) * Math.Cos(ParseNumber( var__main_ep ))).ToString(cul);
 var__main_z_sun = ( ParseNumber(   var__main_r_sun ) * Math.Sin(ParseNumber( var__main_l_sun )) * Math.Sin(ParseNumber( var__main_ep ))).ToString(cul);
