@@ -227,8 +227,8 @@ using System.Drawing;
 				__main_tblcity.LoadCSV("citylist.csv",","[0], true, true);
 				// The first two columns share the grid width; columns 2 to 4 are given width 0 so
 				// they stay in the table without being shown.
-				__main_tblcity.TableStyles[0].GridColumnStyles[__main_tblcity.TableStyles[0].GridColumnStyles[0].MappingName].Width = Convert.ToInt32(((Control)__main_tblcity).Width / 2 - 10);
-				__main_tblcity.TableStyles[0].GridColumnStyles[__main_tblcity.TableStyles[0].GridColumnStyles[1].MappingName].Width = Convert.ToInt32(((Control)__main_tblcity).Width / 2 - 10);
+				__main_tblcity.TableStyles[0].GridColumnStyles[__main_tblcity.TableStyles[0].GridColumnStyles[0].MappingName].Width = __main_tblcity.Width / 2 - 10;
+				__main_tblcity.TableStyles[0].GridColumnStyles[__main_tblcity.TableStyles[0].GridColumnStyles[1].MappingName].Width = __main_tblcity.Width / 2 - 10;
 				__main_tblcity.TableStyles[0].GridColumnStyles[__main_tblcity.TableStyles[0].GridColumnStyles[2].MappingName].Width = 0;
 				__main_tblcity.TableStyles[0].GridColumnStyles[__main_tblcity.TableStyles[0].GridColumnStyles[3].MappingName].Width = 0;
 				__main_tblcity.TableStyles[0].GridColumnStyles[__main_tblcity.TableStyles[0].GridColumnStyles[4].MappingName].Width = 0;

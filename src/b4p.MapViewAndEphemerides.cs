@@ -149,7 +149,7 @@ namespace  Dbasic
 				// same 240 − 0.6667·degrees mapping as the right ascension plots, so it lines up
 				// with them.
 				var__main_x = (240d - (0.6667d) * (var__main_sl == "" ? 0d : double.Parse(var__main_sl, cul)) * (var__main_rad == "" ? 0d : double.Parse(var__main_rad, cul))).ToString(cul);
-				__main_frmsunearth.line(__main_frmsunearth.graphics, (int)double.Parse(var__main_x, cul), 160, (int)double.Parse(var__main_x, cul), 253, System.Drawing.Color.FromArgb((int)(System.Drawing.Color.FromArgb((0), (255), (0)).ToArgb())), false, false);
+				__main_frmsunearth.line(__main_frmsunearth.graphics, (int)double.Parse(var__main_x, cul), 160, (int)double.Parse(var__main_x, cul), 253, System.Drawing.Color.FromArgb(0, 255, 0), false, false);
 				var__main_x = (240d - (0.6667d) * (var__main_raz == "" ? 0d : double.Parse(var__main_raz, cul)) * (var__main_rad == "" ? 0d : double.Parse(var__main_rad, cul))).ToString(cul);
 				var__main_a = (206d - (0.6571428571428571d) * (var__main_dez == "" ? 0d : double.Parse(var__main_dez, cul)) * (var__main_rad == "" ? 0d : double.Parse(var__main_rad, cul))).ToString(cul);
 				__main_frmsunearth.circle(__main_frmsunearth.graphics, (int)double.Parse(var__main_x, cul), (int)double.Parse(var__main_a, cul), 4, System.Drawing.Color.FromArgb(-256), true);
@@ -220,7 +220,7 @@ namespace  Dbasic
 			{
 				// A step of −5 sets the direction used by the ecliptic timer. The timer is only
 				// enabled after the step is set, so its first tick moves backwards.
-				var__main_movdir = (5d * (-1d)).ToString(cul);
+				var__main_movdir = "-5";
 				__main_timerecl.Enabled = true;
 				return "";
 			}

@@ -84,7 +84,7 @@ namespace Dbasic
 			try
 			{
 
-				__main_frmseasons.line(__main_frmseasons.graphics, 0, 0, 240, 270, Color.FromArgb((int)((double)Color.FromArgb(74, 82, 74).ToArgb())), true, true);
+				__main_frmseasons.line(__main_frmseasons.graphics, 0, 0, 240, 270, Color.FromArgb(74, 82, 74), true, true);
 
 				__main_equinoxsolstice(var__main_yy);
 
@@ -164,7 +164,7 @@ namespace Dbasic
 
 			try
 			{
-				((Control)__main_pantwilight).Visible = false;
+				__main_pantwilight.Visible = false;
 				return "";
 			}
 			catch (Exception Err)

@@ -454,10 +454,10 @@ private string __main_frmsetting_close()
 // The typed text is kept as is, so the other routines parse whatever the user entered. A
 // non-numeric field makes the parses below throw, and the stored position is then left half
 // updated.
-var__main_geo_lon = (__main_txtlong.Text).ToString(cul);
-var__main_geo_lat = (__main_txtlat.Text).ToString(cul);
-var__main_geo_alt = (__main_txtalt.Text).ToString(cul);
-var__main_zt = (__main_txtzt.Text).ToString(cul);
+var__main_geo_lon = __main_txtlong.Text;
+var__main_geo_lat = __main_txtlat.Text;
+var__main_geo_alt = __main_txtalt.Text;
+var__main_zt = __main_txtzt.Text;
 var__main_lastcity = __main_tblcity.CurrentCell.RowNumber.ToString(cul);
 // The longitude and latitude are divided by rad, the same factor other routines multiply by to
 // turn radians into degrees, so gl and gb are ready for Math.Sin, Math.Cos and Math.Tan. For

@@ -253,7 +253,7 @@ namespace Dbasic {
 
 		private string __main_buttgetzt_click() {
 			try {
-				((System.Windows.Forms.Control)this.__main_txtzt).Text = this.__main_gettimezone();
+				this.__main_txtzt.Text = this.__main_gettimezone();
 				return "";
 			}
 			catch (System.Exception e) {
@@ -535,7 +535,7 @@ namespace Dbasic {
 				// The icon is drawn before the text is set and the form is shown, so it is already
 				// in place when the form appears.
 				this.__main_frmabout.drawImage(this.__main_frmabout.graphics, this.Other.GetBitmapFromString("taiyo.gif"), 20, 20, 52, 52);
-				((System.Windows.Forms.Control)this.__main_lababout).Text = info;
+				this.__main_lababout.Text = info;
 				this.__main_frmabout.show();
 				return "";
 			}
